@@ -1,0 +1,59 @@
+using UnityEngine;
+
+public class GoliyatScript : MonoBehaviour {
+	
+	private UISprite GoliyatSprite;
+	
+	private float nexttime;
+	private float starttime;
+	
+	private AudioSource unitaudio;
+	public AudioClip unitclip;
+
+	// Use this for initialization
+	void Start () {
+		GoliyatSprite= GetComponent<UISprite>();
+		GoliyatSprite.atlas.name = "CharacterAtlas";
+		
+		nexttime= 0.0f;
+		starttime= Time.time;
+		
+		unitaudio = GetComponent<AudioSource>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		if ( MonsterScript.startAttack == true ) {
+
+			GoliyatSprite.spriteName= "gol-i-yat_attack";
+			
+			// starttime is not reset while idle, so the first hit after a long wait lands at once.
+			var diff = Time.time - starttime;
+			
+			// Hits come once per second at most; the check is per frame, so gaps run slightly over
+			// 1 s.
+			if(diff > 1.0f)
+			{
+				StartAttackEffect();
+				starttime = Time.time;
+				
+				GameManager.isAttack= true;
+			}
+			
+		} else {
+			
+			GoliyatSprite.spriteName= "gol-i-yat";
+			
+			// Cuts off any hit sound still playing when the attack ends.
+			unitaudio.Stop ();
+		}
+	}
+	
+	void StartAttackEffect() {
+
+		MonsterScript.monsterHp-= GameManager.UnitPower_goliyat;
+		
+		unitaudio.PlayOneShot(unitclip);
+	}
+}

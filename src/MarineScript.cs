@@ -1,0 +1,57 @@
+using UnityEngine;
+
+public class MarineScript : MonoBehaviour {
+
+	private UISprite MarineSprite;
+
+	private float starttime;
+
+	private AudioSource unitaudio;
+	public AudioClip unitclip;
+
+	// Use this for initialization
+	void Start () {
+		MarineSprite= GetComponent<UISprite>();
+		MarineSprite.atlas.name = "CharacterAtlas";
+
+		starttime= Time.time;
+
+		unitaudio = GetComponent<AudioSource>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		if ( MonsterScript.startAttack == true ) {
+			
+			MarineSprite.spriteName= "mar-ring_attack";
+			
+			// starttime is not reset while idle, so the first hit after a long wait lands at once.
+			var diff = Time.time - starttime;
+			
+			// Hits come once per second at most; the check is per frame, so gaps run slightly over
+			// 1 s.
+			if(diff > 1.0f)
+			{
+				StartAttackEffect();
+				starttime = Time.time;
+				
+				GameManager.isAttack= true;
+			}
+			
+		} else {
+
+			MarineSprite.spriteName= "mar-ring_wait";
+			
+			// Cuts off any hit sound still playing when the attack ends.
+			unitaudio.Stop ();
+		}
+	}
+	
+	void StartAttackEffect() {
+		
+		MonsterScript.monsterHp-= GameManager.UnitPower_marine;
+		
+		unitaudio.PlayOneShot(unitclip);
+	}
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+using System.Collections;
+
+public class SecondStageManager_10 : MonoBehaviour
+{
+    public GameObject completeStage;
+    public GameObject NextStage;
+    public GameObject clearMark;
+    public static int clearStageBool02_10;
+
+    void Start()
+    {
+        // The cleared flag is loaded from saved data, defaulting to 0 when it is unset.
+        clearStageBool02_10 = PlayerPrefs.GetInt("clearstage2-10", 0);
+        // This is the enemy's starting HP. It resets whenever this manager starts.
+        GameManager.enemyHp = 44937;
+    }
+
+    void Update()
+    {
+        // The flag is set to 1 by the attack handler. This check runs every frame after that.
+        if (clearStageBool02_10 == 1)
+        {
+            completeStage.SetActive(false);
+            clearMark.SetActive(true);
+            PlayerPrefs.SetInt("clearstage2-10", 1);
+            StartCoroutine(GoNextStage());
+        }
+    }
+
+    IEnumerator GoNextStage()
+    {
+        // The short delay lets the clear mark show before the next stage appears.
+        yield return new WaitForSeconds(0.1f);
+        NextStage.SetActive(true);
+    }
+}

@@ -1,0 +1,177 @@
+using UnityEngine;
+
+public class SelectBtnEvent5_03 : MonoBehaviour
+{
+	public  GameObject	WarAniObj;
+	public	GameObject	playerAlarm;
+	public	GameObject	enemyAlarm;
+
+	private	PlayerAlarmControl_script playeralarmScript;
+	private	EnemyAlarmControl_Script enemyalarmScript;
+
+	public	GameObject	loseAlarm;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+		playeralarmScript = GameObject.Find( "PlayerAlarmController" ).GetComponent<PlayerAlarmControl_script>();
+		enemyalarmScript = GameObject.Find( "EnemyAlarmController" ).GetComponent<EnemyAlarmControl_Script>();
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+	/// <summary>
+	/// Same round as the others with enemy power 9600 and a 14800 reward.
+	/// </summary>
+	public	void	ClickSelectBtn01(){
+		
+		// Units count at 1%; the cast truncates, so 199 unit power adds 1.
+		GameManager.totalPower = GameManager.MyPower + GameManager.spaceshipPower + (int)((GameManager.UnitPower_marine + GameManager.UnitPower_bulseo + GameManager.UnitPower_goliyat + GameManager.UnitPower_tank) * 0.01);
+		Debug.Log("totalPower : " + GameManager.totalPower);
+		GameManager.enemyPower = 9600;
+
+		WarAniObj.SetActive(true);
+
+		ShowPlayerLabel();
+		ShowEnemyLabel();
+	}
+
+
+	void	ShowPlayerLabel(){
+
+		playerAlarm.SetActive(true);
+		enemyAlarm.SetActive(true);
+
+		int	enemyAvoidNum = 4;
+		// Roll 0..99 with <= 4 gives a 5% enemy dodge.
+		int randomEnemyAvoidNum = UnityEngine.Random.Range(0,100);
+		if(randomEnemyAvoidNum <= enemyAvoidNum){
+			//국장 회피성공
+
+			enemyalarmScript.AvoidEnemy();		//국장 회피 문구 띄우기
+
+		}else{
+			//국장 회피 실패
+
+			int	totalCritical = GameManager.spaceshipCritical;
+			int	randomCriticalNum = UnityEngine.Random.Range(0,100);
+			// Critical chance is the ship's critical value plus one percent.
+			if(randomCriticalNum <= totalCritical){
+				//치명타
+
+				float randomCriticalrange = UnityEngine.Random.Range(1f,2f);
+
+				// Critical: power 1000 with roll 2 at most gives 6000.
+				GameManager.enemyHp -= (int)(GameManager.totalPower * randomCriticalrange * 3f);
+
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomCriticalrange * 3f);
+
+				//치명타를 입힌 플레이어 문구로 전해주기
+				if(GameManager.enemyHp <= 0){
+					// Any hit at or below zero health repeats the reward; it is not limited to one
+					// payout.
+					FifthStageManager_03.clearStageBool05_3 = 1;
+					GameManager.SecondWater += 14800;
+					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
+
+				}
+
+				enemyalarmScript.CriticalHitEnemy(); 
+
+			}else{
+				//일반공격
+
+				float randomrange = UnityEngine.Random.Range(1f,2f);
+
+				GameManager.enemyHp -= (int)(GameManager.totalPower * randomrange);
+
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomrange);
+
+				if(GameManager.enemyHp <= 0){
+					FifthStageManager_03.clearStageBool05_3 = 1;
+					GameManager.SecondWater += 14800;
+					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
+
+				}
+				enemyalarmScript.HitEnemy();       
+
+
+			}
+
+		}
+	}
+
+
+	/// <summary>
+	/// Enemy strikes back in the same click regardless of the player result.
+	/// </summary>
+	void	ShowEnemyLabel(){
+
+		playerAlarm.SetActive(true);
+		enemyAlarm.SetActive(true);
+
+		//회피율
+		int	totalHit = GameManager.spaceshipDodge;
+		int randomHitNum = UnityEngine.Random.Range(0,100);
+		// Dodge chance is spaceshipDodge+1 percent due to <=.
+		if(randomHitNum <= totalHit){
+			//회피 성공
+			playeralarmScript.AvoidPlayer();
+		}else{
+			//회피 실패
+			int	totalCritical = 6;
+			int randomCriticalNum = UnityEngine.Random.Range(0,100);
+			// 7% critical chance for the enemy from 6 with <=.
+			if(randomCriticalNum <= totalCritical){
+				//치명타
+
+				float randomCriticalrange = UnityEngine.Random.Range(1f,2f);
+
+
+				// Example: 9600 times 1.0 times 3 deals 28800.
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower * randomCriticalrange * 3f);
+
+				PlayerPrefs.SetInt ("spaceshipHp", GameManager.spaceshipHp);
+
+				// Health at or below zero drops the ship count to 0 and saves it.
+				if(GameManager.spaceshipHp <= 0){
+					GameManager.buySpaceShipNum = 0;
+					PlayerPrefs.SetInt ("buySpaceShipNum", 0);
+
+					loseAlarm.SetActive(true);
+
+				}
+
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * randomCriticalrange * 3f);
+
+				playeralarmScript.CriticalHitPlayer();
+
+			}else{
+				//일반공격
+
+				float randomrange = UnityEngine.Random.Range(1f,2f);
+
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower * randomrange);
+
+				PlayerPrefs.SetInt ("spaceshipHp", GameManager.spaceshipHp);
+
+				if(GameManager.spaceshipHp <= 0){
+					GameManager.buySpaceShipNum = 0;
+					PlayerPrefs.SetInt ("buySpaceShipNum", 0);
+
+					loseAlarm.SetActive(true);
+
+				}
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * randomrange);
+
+				playeralarmScript.HitPlayer();       
+			}
+
+		}
+	}
+}

@@ -1,0 +1,176 @@
+using UnityEngine;
+
+public class SelectBtnEvent5_04 : MonoBehaviour
+{
+	public  GameObject	WarAniObj;
+	public	GameObject	playerAlarm;
+	public	GameObject	enemyAlarm;
+
+	private	PlayerAlarmControl_script playeralarmScript;
+	private	EnemyAlarmControl_Script enemyalarmScript;
+
+	public	GameObject	loseAlarm;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+		playeralarmScript = GameObject.Find( "PlayerAlarmController" ).GetComponent<PlayerAlarmControl_script>();
+		enemyalarmScript = GameObject.Find( "EnemyAlarmController" ).GetComponent<EnemyAlarmControl_Script>();
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+	/// <summary>
+	/// Same round as the others with enemy power 9700 and a 15200 reward.
+	/// </summary>
+	public	void	ClickSelectBtn01(){
+		
+		// Units count at 1%, truncated: 350 unit power adds 3.
+		GameManager.totalPower = GameManager.MyPower + GameManager.spaceshipPower + (int)((GameManager.UnitPower_marine + GameManager.UnitPower_bulseo + GameManager.UnitPower_goliyat + GameManager.UnitPower_tank) * 0.01);
+		Debug.Log("totalPower : " + GameManager.totalPower);
+		GameManager.enemyPower = 9700;
+
+		WarAniObj.SetActive(true);
+
+		ShowPlayerLabel();
+		ShowEnemyLabel();
+	}
+
+
+	void	ShowPlayerLabel(){
+
+		playerAlarm.SetActive(true);
+		enemyAlarm.SetActive(true);
+
+		int	enemyAvoidNum = 4;
+		// Values 0..99 with <= 4 make a 5% enemy dodge.
+		int randomEnemyAvoidNum = UnityEngine.Random.Range(0,100);
+		if(randomEnemyAvoidNum <= enemyAvoidNum){
+			//국장 회피성공
+
+			enemyalarmScript.AvoidEnemy();		//국장 회피 문구 띄우기
+
+		}else{
+			//국장 회피 실패
+
+			int	totalCritical = GameManager.spaceshipCritical;
+			int	randomCriticalNum = UnityEngine.Random.Range(0,100);
+			// Hits when the roll is at most the ship's critical value, one extra percent.
+			if(randomCriticalNum <= totalCritical){
+				//치명타
+
+				float randomCriticalrange = UnityEngine.Random.Range(1f,2f);
+
+				// Critical range 3x to 6x power: power 1500 with roll 1.1 gives 4950.
+				GameManager.enemyHp -= (int)(GameManager.totalPower * randomCriticalrange * 3f);
+
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomCriticalrange * 3f);
+
+				//치명타를 입힌 플레이어 문구로 전해주기
+				if(GameManager.enemyHp <= 0){
+					// Also fires on later hits while health stays at or below zero.
+					FifthStageManager_04.clearStageBool05_4 = 1;
+					GameManager.SecondWater += 15200;
+					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
+
+				}
+
+				enemyalarmScript.CriticalHitEnemy(); 
+
+			}else{
+				//일반공격
+
+				float randomrange = UnityEngine.Random.Range(1f,2f);
+
+				GameManager.enemyHp -= (int)(GameManager.totalPower * randomrange);
+
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomrange);
+
+				if(GameManager.enemyHp <= 0){
+					FifthStageManager_04.clearStageBool05_4 = 1;
+					GameManager.SecondWater += 15200;
+					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
+
+				}
+				enemyalarmScript.HitEnemy();       
+
+
+			}
+
+		}
+	}
+
+
+	/// <summary>
+	/// Always runs after the player attack, even on victory.
+	/// </summary>
+	void	ShowEnemyLabel(){
+
+		playerAlarm.SetActive(true);
+		enemyAlarm.SetActive(true);
+
+		//회피율
+		int	totalHit = GameManager.spaceshipDodge;
+		int randomHitNum = UnityEngine.Random.Range(0,100);
+		// Dodge succeeds on spaceshipDodge+1 of 100 rolls.
+		if(randomHitNum <= totalHit){
+			//회피 성공
+			playeralarmScript.AvoidPlayer();
+		}else{
+			//회피 실패
+			int	totalCritical = 6;
+			int randomCriticalNum = UnityEngine.Random.Range(0,100);
+			// 6 with <= gives the enemy a 7% critical chance.
+			if(randomCriticalNum <= totalCritical){
+				//치명타
+
+				float randomCriticalrange = UnityEngine.Random.Range(1f,2f);
+
+
+				// Example: 9700 times 1.2 times 3 deals 34920.
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower * randomCriticalrange * 3f);
+
+				PlayerPrefs.SetInt ("spaceshipHp", GameManager.spaceshipHp);
+
+				// Defeat resets the owned ship count to 0 and saves it.
+				if(GameManager.spaceshipHp <= 0){
+					GameManager.buySpaceShipNum = 0;
+					PlayerPrefs.SetInt ("buySpaceShipNum", 0);
+
+					loseAlarm.SetActive(true);
+
+				}
+
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * randomCriticalrange * 3f);
+
+				playeralarmScript.CriticalHitPlayer();
+
+			}else{
+				//일반공격
+
+				float randomrange = UnityEngine.Random.Range(1f,2f);
+
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower * randomrange);
+
+				PlayerPrefs.SetInt ("spaceshipHp", GameManager.spaceshipHp);
+
+				if(GameManager.spaceshipHp <= 0){
+					GameManager.buySpaceShipNum = 0;
+					PlayerPrefs.SetInt ("buySpaceShipNum", 0);
+
+					loseAlarm.SetActive(true);
+
+				}
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * randomrange);
+
+				playeralarmScript.HitPlayer();       
+			}
+
+		}
+	}
+}

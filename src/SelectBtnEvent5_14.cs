@@ -1,0 +1,167 @@
+using UnityEngine;
+
+/// <summary>
+/// Same fight as stage 5-13 with stronger enemy, larger reward and clear flag 05_14.
+/// </summary>
+public class SelectBtnEvent5_14 : MonoBehaviour
+{
+	public GameObject WarAniObj;
+	public GameObject playerAlarm;
+	public GameObject enemyAlarm;
+	PlayerAlarmControl_script playeralarmScript;
+	EnemyAlarmControl_Script enemyalarmScript;
+	
+	public GameObject loseAlarm;
+	
+	// Use this for initialization
+	void Start ()
+	{
+		playeralarmScript = GameObject.Find ("PlayerAlarmController").GetComponent<PlayerAlarmControl_script>();
+		enemyalarmScript = GameObject.Find ("EnemyAlarmController").GetComponent<EnemyAlarmControl_Script>();
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+	}
+	
+	public void ClickSelectBtn01()
+	{
+		GameManager.totalPower = GameManager.MyPower + GameManager.spaceshipPower + (int)((GameManager.UnitPower_marine + GameManager.UnitPower_bulseo + GameManager.UnitPower_goliyat + GameManager.UnitPower_tank) * 0.01);
+		
+		Debug.Log("totalPower : " + GameManager.totalPower);
+		
+		// Enemy attack for this stage; must be set before ShowEnemyLabel reads it.
+		GameManager.enemyPower = 10800;
+		
+		WarAniObj.SetActive (true);
+		
+		// Player strikes first; the enemy still strikes back after being brought to zero.
+		ShowPlayerLabel();
+		ShowEnemyLabel ();
+	}
+	
+	void ShowPlayerLabel()
+	{
+		playerAlarm.SetActive (true);
+		enemyAlarm.SetActive (true);
+		
+		//회피 확률을 구한다.
+		int totalEnemyAvoid = 4;
+		
+		// Int range is 0..99 and the test is "<=", so 4 gives a 5 in 100 dodge.
+		int avoid = Random.Range(0,100);
+		
+		if(avoid<=totalEnemyAvoid)
+		{
+			enemyalarmScript.AvoidEnemy();
+		}
+		else
+		{
+			int totalMyCt = GameManager.spaceshipCritical;
+			
+			int myCt = Random.Range(0,100);
+			
+			if(myCt<=totalMyCt)
+			{
+				// Multiplier is 1.0 to 2.0 inclusive; crits triple it.
+				float damage_temp = Random.Range(1f,2f);
+				
+				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp*3);
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp*3);
+				
+				// Health is not clamped, so every hit at zero or below grants the 22000 again.
+				if(GameManager.enemyHp<=0)
+				{
+					FifthStageManager_14.clearStageBool05_14 = 1;
+
+					GameManager.SecondWater += 22000;
+					// Currency is saved as a string under "secondwater".
+					PlayerPrefs.SetString("secondwater",""+GameManager.SecondWater);
+				}
+				
+				enemyalarmScript.CriticalHitEnemy();
+			}
+			else
+			{
+				float damage_temp = Random.Range(1f,2f);
+				
+				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp);
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp);
+				
+				if(GameManager.enemyHp<=0)
+				{
+					FifthStageManager_14.clearStageBool05_14 = 1;
+
+					GameManager.SecondWater += 22000;
+					PlayerPrefs.SetString("secondwater",""+GameManager.SecondWater);
+				}
+				
+				enemyalarmScript.HitEnemy();
+			}
+		}
+	}
+	
+	void ShowEnemyLabel()
+	{
+		playerAlarm.SetActive (true);
+		enemyAlarm.SetActive (true);
+		
+		// "<=" makes the dodge chance spaceshipDodge + 1 in 100.
+		int totalMyAvoid = GameManager.spaceshipDodge;
+		
+		int avoid = Random.Range(0,100);
+		
+		if(avoid<=totalMyAvoid)
+		{
+			playeralarmScript.AvoidPlayer();
+		}
+		else
+		{
+			//적유닛의 CT 확률
+			int totalEnemyCt = 7;//적유닛의 크리티컬 발동 확률!!!
+			
+			int enemyCt = Random.Range(0,100);
+			
+			if(enemyCt<=totalEnemyCt)
+			{
+				float damage_temp = Random.Range(1f,2f);
+				
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower*damage_temp*3);
+				// Saved immediately so damage persists.
+				PlayerPrefs.SetInt("spaceshipHp",GameManager.spaceshipHp);
+				
+				if(GameManager.spaceshipHp<=0)
+				{
+					// Losing all health also clears the owned-ship count.
+					GameManager.buySpaceShipNum = 0;
+					PlayerPrefs.SetInt("buySpaceShipNum",0);
+					
+					loseAlarm.SetActive(true);
+				}
+				
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower*damage_temp*3);
+				playeralarmScript.CriticalHitPlayer();
+			}
+			//적유닛의 CT 발동이 안되면
+			else
+			{
+				float damage_temp = Random.Range(1f,2f);
+				
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower*damage_temp);
+				PlayerPrefs.SetInt("spaceshipHp",GameManager.spaceshipHp);
+				
+				if(GameManager.spaceshipHp<=0)
+				{
+					GameManager.buySpaceShipNum = 0;
+					PlayerPrefs.SetInt("buySpaceShipNum",0);
+					loseAlarm.SetActive(true);
+				}
+				
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower*damage_temp);
+				playeralarmScript.HitPlayer();
+			}
+		}
+	}
+}

@@ -1,0 +1,144 @@
+using UnityEngine;
+
+/// <summary>
+/// Same fight as stage 7-8, with planet power 15240 and a 51000 reward.
+/// </summary>
+public class SelectBtnEvent7_10 : MonoBehaviour
+{
+	public GameObject WarAniObj;
+	
+	public GameObject playerAlarm;
+	public GameObject enemyAlarm;
+	
+	private PlayerAlarmControl_script playeralarmScript;
+	private EnemyAlarmControl_Script enemyalarmScript;
+	
+	public GameObject loseAlarm;
+	
+	void Start()
+	{
+		playeralarmScript = GameObject.Find("PlayerAlarmController").GetComponent<PlayerAlarmControl_script>();
+		enemyalarmScript = GameObject.Find("EnemyAlarmController").GetComponent<EnemyAlarmControl_Script>();
+	}
+	
+	void Update()
+	{
+	}
+	
+	public void ClickSelectBtn01()//행성-공격버튼
+	{
+		GameManager.totalPower = GameManager.MyPower + GameManager.spaceshipPower + (int)((GameManager.UnitPower_marine + GameManager.UnitPower_bulseo + GameManager.UnitPower_goliyat + GameManager.UnitPower_tank) * 0.01);
+		GameManager.enemyPower = 15240;
+			
+		
+		WarAniObj.SetActive(true);
+		ShowPlayerLabel(); //Player의 AlarmController 스크립트로 이동
+		ShowEnemyLabel();//Enemy의 AlarmController 스크립트로 이동
+	}
+	
+	void ShowPlayerLabel()
+	{
+		playerAlarm.SetActive(true);
+		enemyAlarm.SetActive(true);
+
+		int enemyAttackNum = 6;// 적의 마킹쓰등 피하기확률
+		int enemyAttackRandom = Random.Range(0, 100);//피하기 확률
+		
+		// Seven of 100 rolls, 0 through 6, make the planet dodge.
+		if(enemyAttackRandom<=enemyAttackNum)//적의 100프로 피하기 범위 확률 이내이면
+		{
+			enemyalarmScript.AvoidEnemy();
+		}
+		else
+		{
+			int criticalprob = GameManager.spaceshipCritical;
+			int critivalrandom = Random.Range(0, 100);
+			// <= makes the real critical chance one point above spaceshipCritical.
+			if(critivalrandom<=criticalprob)
+			{
+				float damagerandom = Random.Range(1f, 2f);
+				GameManager.enemyHp -= (int)(GameManager.totalPower * damagerandom * 3); //적의 체력수치 파괴력 * 치명타 증폭계수 3
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damagerandom * 3);
+				// Setting the static flag lets SeventhStageManager_10.Update mark the stage
+				// cleared.
+				if(GameManager.enemyHp <= 0)
+				{
+					SeventhStageManager_10.clearStageBool07_10 = 1;
+					
+					//내가 받게 될 빨간물 양은 51000
+					GameManager.SecondWater += 51000;
+					// Saved as text; any reader must parse it back to a number.
+					PlayerPrefs.SetString("secondwater",""+GameManager.SecondWater);
+				}
+				enemyalarmScript.CriticalHitEnemy();
+			}
+			else
+			{
+				float damagerandom = Random.Range(1f, 2f);
+				GameManager.enemyHp -= (int)(GameManager.totalPower * damagerandom); //적의 체력수치 파괴력
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damagerandom);
+				if(GameManager.enemyHp <= 0)
+				{
+					SeventhStageManager_10.clearStageBool07_10 = 1;
+					
+					//내가 받게 될 빨간물 양은 51000
+					GameManager.SecondWater += 51000;
+					PlayerPrefs.SetString("secondwater",""+GameManager.SecondWater);
+				}
+				enemyalarmScript.HitEnemy();
+			}
+		}
+	}
+	
+	
+	void ShowEnemyLabel()
+	{
+		playerAlarm.SetActive(true);
+		enemyAlarm.SetActive(true);
+		
+		int AvoidProb = GameManager.spaceshipDodge; // 피하기확률
+		
+		int rand = Random.Range(0,100);
+		
+		if(rand<=AvoidProb)// 100프로 피하기 범위 확률 이내이면
+		{
+			playeralarmScript.AvoidPlayer();
+		}
+		else
+		{
+			int enemycriticalProb = 8; // 적의 크리티컬이 터질 확률
+		
+			int enemyrand = Random.Range(0,100);
+			// Nine of 100 rolls, 0 through 8, are enemy criticals.
+			if(enemyrand<=enemycriticalProb)
+			{
+				float damagerandom = Random.Range(1f, 2f);
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower * damagerandom * 3); //적의 공격력 * 치명타 증폭계수 3
+				PlayerPrefs.SetInt("spaceshipHp", GameManager.spaceshipHp);
+				// HP is written before this check, so a negative value is what gets stored.
+				if(GameManager.spaceshipHp <= 0)
+				{
+					GameManager.buySpaceShipNum = 0;
+					PlayerPrefs.SetInt("buySpaceShipNum", 0);
+					loseAlarm.SetActive(true);
+				}
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * damagerandom * 3);
+				playeralarmScript.CriticalHitPlayer();
+			}
+			else
+			{
+				float damagerandom = Random.Range(1f, 2f);
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower * damagerandom); //적의 공격력
+				PlayerPrefs.SetInt("spaceshipHp", GameManager.spaceshipHp);
+				if(GameManager.spaceshipHp <= 0)
+				{
+					GameManager.buySpaceShipNum = 0;
+					PlayerPrefs.SetInt("buySpaceShipNum", 0);
+					loseAlarm.SetActive(true);
+				}
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * damagerandom); 
+				playeralarmScript.HitPlayer();
+			}
+		}
+	}
+}

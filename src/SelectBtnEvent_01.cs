@@ -1,0 +1,153 @@
+using UnityEngine;
+
+public class SelectBtnEvent_01 : MonoBehaviour 
+{
+    public GameObject WarAniObj;
+    public GameObject playerAlarm;
+    public GameObject enemyAlarm;
+    PlayerAlarmControl_script playeralarmScript;
+    EnemyAlarmControl_Script enemyalarmScript;
+
+    public GameObject loseAlarm;
+
+    void Start () 
+    {
+        playeralarmScript = GameObject.Find("PlayerAlarmController").GetComponent<PlayerAlarmControl_script>();
+        enemyalarmScript = GameObject.Find("EnemyAlarmController").GetComponent<EnemyAlarmControl_Script>();
+    }
+
+    void Update () 
+    {
+    
+    }
+
+    /// <summary>
+    /// Works out the player's power, sets the enemy's power, and resolves one exchange of attacks.
+    /// </summary>
+    public void ClickSelectBtn01()
+    {
+        // Unit powers add only 1% to the total, truncated. For example, units summing to 250 add
+        // (int)2.5 = 2.
+        GameManager.totalPower = (GameManager.MyPower + GameManager.spaceshipPower + (int)((GameManager.UnitPower_marine 
+                                                                                    + GameManager.UnitPower_bulseo
+                                                                                    + GameManager.UnitPower_goliyat
+                                                                                    + GameManager.UnitPower_tank)
+                                                                                    * 0.01));
+        Debug.Log("totalPower : " + GameManager.totalPower);
+        // The enemy's attack is fixed at 80 on every click.
+        GameManager.enemyPower = 80;
+        WarAniObj.SetActive(true);
+        ShowPlayerLabel();
+        ShowEnemyLabel();
+    }
+
+    void ShowPlayerLabel()
+    {
+        playerAlarm.SetActive(true);
+        enemyAlarm.SetActive(true);
+        int a = 1;
+        int randObject = Random.Range(0,100);
+
+        // Range(0,100) returns 0 to 99, so `<= 1` gives the enemy a 2% dodge chance, not 1%.
+        if(randObject <= a)
+        {
+            enemyalarmScript.AvoidEnemy();
+        }
+        else
+        {
+            int b = GameManager.spaceshipCritical;
+            int randObject2 = Random.Range(0,100);
+            // `<=` means a critical stat of 20 gives a 21% crit chance.
+            if(randObject2 <= b)
+            {
+                // The float Range includes both ends, so d runs from 1 to 2. A critical hit deals
+                // 3 to 6 times totalPower. With power 100 and d = 1.5, that is 450.
+                float d = Random.Range(1f,2);
+                GameManager.enemyHp -= (int)((GameManager.totalPower) * (d)*3);
+                // The roll is computed again from the same d; it matches the damage already dealt.
+                enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * (d)*3);
+                if(GameManager.enemyHp <= 0)
+                {
+                    // Whichever stage is loaded, this button always marks stage 1-1 cleared.
+                    FirstStageManager_01.clearStageBool01_1 = 1;
+                    // The 500 reward is paid whenever hp is at or below zero, so extra clicks
+                    // after the kill pay it again.
+                    GameManager.SecondWater += 500;
+                    PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
+                }
+                enemyalarmScript.CriticalHitEnemy();
+            }
+            else
+            {
+                float e = Random.Range(1f,2);
+                // A normal hit deals 1 to 2 times totalPower, truncated.
+                GameManager.enemyHp -= (int)((GameManager.totalPower) * (e));
+                enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * (e));
+                if(GameManager.enemyHp <= 0)
+                {
+                    FirstStageManager_01.clearStageBool01_1 = 1;
+                    GameManager.SecondWater += 500;
+                    PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
+                }
+                enemyalarmScript.HitEnemy();
+            }
+        }
+    }
+
+    void ShowEnemyLabel()
+    {
+        playerAlarm.SetActive(true);
+        enemyAlarm.SetActive(true);
+        int a = GameManager.spaceshipDodge;
+        int randObject = Random.Range(0,100);
+
+        // A dodge stat of 10 gives an 11% dodge chance, because of `<=` over 0 to 99.
+        if(randObject <= a)
+        {
+            playeralarmScript.AvoidPlayer();
+        }
+        else
+        {
+            int b = 1;
+            int randObject2 = Random.Range(0,100);
+            // The enemy crits with a 2% chance. Its damage is 240 to 480 with power 80.
+            if(randObject2 <= b)
+            {
+                float d = Random.Range(1f,2);
+                GameManager.spaceshipHp -= (int)((GameManager.enemyPower) * (d) *3);
+                // Hp is saved after each hit, so damage carries over across sessions.
+                PlayerPrefs.SetInt("spaceshipHp", GameManager.spaceshipHp);
+
+                if(GameManager.spaceshipHp <= 0)
+                {
+                    // Losing the ship clears ownership, which lets the shop buttons buy again.
+                    GameManager.buySpaceShipNum = 0;
+                    PlayerPrefs.SetInt("buySpaceShipNum", 0);
+
+                    //내 우주선 파괴되면 출력될 메시지
+                    loseAlarm.SetActive(true);
+                }
+                playeralarmScript.playerDamageLabelNum = (int)((GameManager.enemyPower) * (d) *3);
+                playeralarmScript.CriticalHitPlayer();
+            }
+            else
+            {
+                float e = Random.Range(1f,2);
+                // A normal enemy hit deals 80 to 160.
+                GameManager.spaceshipHp -= (int)((GameManager.enemyPower) * (e));
+                PlayerPrefs.SetInt("spaceshipHp", GameManager.spaceshipHp);
+
+                if(GameManager.spaceshipHp <= 0)
+                {
+                    GameManager.buySpaceShipNum = 0;
+                    PlayerPrefs.SetInt("buySpaceShipNum", 0);
+
+                    //내 우주선 파괴되면 출력될 메시지
+                    loseAlarm.SetActive(true);
+                }
+                playeralarmScript.playerDamageLabelNum = (int)((GameManager.enemyPower) * (e));
+                playeralarmScript.HitPlayer();
+            }
+        }
+    }
+}
