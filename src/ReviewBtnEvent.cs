@@ -20,6 +20,7 @@ public class ReviewBtnEvent : MonoBehaviour
             PlayerPrefs.SetInt("mycristalnum", GameManager.myCristalNum);
 
             // 한번 평가했으니까 더이상 보여주지 않도록 설정
+            GameManager.showReviewNum = 1;
             PlayerPrefs.SetInt("showreviewnum", 1);
         }
 	}

@@ -13,6 +13,7 @@ public class ReviewCloseBtnEvent : MonoBehaviour {
         reviewBtn.SetActive(false);
 
         // 닫기버튼공간을 클릭해도 다신 안 뜨도록 설정.
+        GameManager.showReviewNum = 1;
         PlayerPrefs.SetInt("showreviewnum", 1);
     }
 }

@@ -70,7 +70,7 @@ public class SelectBtnEvent2_07 : MonoBehaviour {
 
 				if (GameManager.enemyHp <= 0){
 					// 7번 스테이지 클리어
-					SecondStageManager_07.clearStageBool02_7 = true;
+					SecondStageManager_07.clearStageBool02_7 = 1;
 					GameManager.SecondWater += 6000;
 					// Currency is saved as a string under "secondwater".
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
@@ -87,7 +87,7 @@ public class SelectBtnEvent2_07 : MonoBehaviour {
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01);
 				if (GameManager.enemyHp <= 0){
 					// 7번 스테이지 클리어
-					SecondStageManager_07.clearStageBool02_7 = true;
+					SecondStageManager_07.clearStageBool02_7 = 1;
 					GameManager.SecondWater += 6000;
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
 				}

@@ -73,7 +73,7 @@ public class SelectBtnEvent2_08 : MonoBehaviour {
 				
 				if (GameManager.enemyHp <= 0){
 					// 8번 스테이지 클리어
-					SecondStageManager_08.clearStageBool02_8 = true;
+					SecondStageManager_08.clearStageBool02_8 = 1;
 					GameManager.SecondWater += 6200;
 					// Currency is saved as a string under "secondwater".
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
@@ -90,7 +90,7 @@ public class SelectBtnEvent2_08 : MonoBehaviour {
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01);
 				if (GameManager.enemyHp <= 0){
 					// 8번 스테이지 클리어
-					SecondStageManager_08.clearStageBool02_8 = true;
+					SecondStageManager_08.clearStageBool02_8 = 1;
 					GameManager.SecondWater += 6200;
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
 				}

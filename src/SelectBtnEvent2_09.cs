@@ -73,7 +73,7 @@ public class SelectBtnEvent2_09 : MonoBehaviour {
 				
 				if (GameManager.enemyHp <= 0){
 					// 9번 스테이지 클리어
-					SecondStageManager_09.clearStageBool02_9 = true;
+					SecondStageManager_09.clearStageBool02_9 = 1;
 					GameManager.SecondWater += 6500;
 					// Currency is saved as a string under "secondwater".
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
@@ -90,7 +90,7 @@ public class SelectBtnEvent2_09 : MonoBehaviour {
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01);
 				if (GameManager.enemyHp <= 0){
 					// 9번 스테이지 클리어
-					SecondStageManager_09.clearStageBool02_9 = true;
+					SecondStageManager_09.clearStageBool02_9 = 1;
 					GameManager.SecondWater += 6500;
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
 				}

@@ -73,7 +73,7 @@ public class SelectBtnEvent2_10 : MonoBehaviour {
 				
 				if (GameManager.enemyHp <= 0){
 					// 10번 스테이지 클리어
-					SecondStageManager_10.clearStageBool02_10 = true;
+					SecondStageManager_10.clearStageBool02_10 = 1;
 					GameManager.SecondWater += 6800;
 					// Currency is saved as a string under "secondwater".
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
@@ -90,7 +90,7 @@ public class SelectBtnEvent2_10 : MonoBehaviour {
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01);
 				if (GameManager.enemyHp <= 0){
 					// 10번 스테이지 클리어
-					SecondStageManager_10.clearStageBool02_10 = true;
+					SecondStageManager_10.clearStageBool02_10 = 1;
 					GameManager.SecondWater += 6800;
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
 				}

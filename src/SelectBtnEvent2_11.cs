@@ -73,7 +73,7 @@ public class SelectBtnEvent2_11 : MonoBehaviour {
 				
 				if (GameManager.enemyHp <= 0){
 					// 11번 스테이지 클리어
-					SecondStageManager_11.clearStageBool02_11 = true;
+					SecondStageManager_11.clearStageBool02_11 = 1;
 					GameManager.SecondWater += 7000;
 					// Currency is saved as a string under "secondwater".
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
@@ -90,7 +90,7 @@ public class SelectBtnEvent2_11 : MonoBehaviour {
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01);
 				if (GameManager.enemyHp <= 0){
 					// 11번 스테이지 클리어
-					SecondStageManager_11.clearStageBool02_11 = true;
+					SecondStageManager_11.clearStageBool02_11 = 1;
 					GameManager.SecondWater += 7000;
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
 				}

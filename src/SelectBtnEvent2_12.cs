@@ -73,7 +73,7 @@ public class SelectBtnEvent2_12 : MonoBehaviour {
 				
 				if (GameManager.enemyHp <= 0){
 					// 12번 스테이지 클리어
-					SecondStageManager_12.clearStageBool02_12 = true;
+					SecondStageManager_12.clearStageBool02_12 = 1;
 					GameManager.SecondWater += 7300;
 					// Currency is saved as a string under "secondwater".
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
@@ -90,7 +90,7 @@ public class SelectBtnEvent2_12 : MonoBehaviour {
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01);
 				if (GameManager.enemyHp <= 0){
 					// 12번 스테이지 클리어
-					SecondStageManager_12.clearStageBool02_12 = true;
+					SecondStageManager_12.clearStageBool02_12 = 1;
 					GameManager.SecondWater += 7300;
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
 				}

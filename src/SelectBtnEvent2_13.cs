@@ -73,7 +73,7 @@ public class SelectBtnEvent2_13 : MonoBehaviour {
 				
 				if (GameManager.enemyHp <= 0){
 					// 13번 스테이지 클리어
-					SecondStageManager_13.clearStageBool02_13 = true;
+					SecondStageManager_13.clearStageBool02_13 = 1;
 					GameManager.SecondWater += 8000;
 					// Currency is saved as a string under "secondwater".
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
@@ -90,7 +90,7 @@ public class SelectBtnEvent2_13 : MonoBehaviour {
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01);
 				if (GameManager.enemyHp <= 0){
 					// 13번 스테이지 클리어
-					SecondStageManager_13.clearStageBool02_13 = true;
+					SecondStageManager_13.clearStageBool02_13 = 1;
 					GameManager.SecondWater += 8000;
 					PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
 				}
