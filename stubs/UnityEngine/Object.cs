@@ -18,16 +18,46 @@ namespace UnityEngine
 		public override bool Equals(object other) { return other is Object o ? this == o : other == null && IsNull(this); }
 		public override int GetHashCode() { return base.GetHashCode(); }
 
-		/// <summary>Copies the object and its components; references to the original's own parts point at the copy's.</summary>
+		/// <summary>Copies the object, its components and children; references to the original's own parts point at the copy's.</summary>
 		public static Object Instantiate(Object original)
 		{
 			GameObject source = original is Component c ? c.gameObject : (GameObject)original;
-			GameObject copy = new GameObject(source.name + "(Clone)");
-			copy.transform.localPosition = source.transform.position;
+			var map = new Dictionary<object, object>();
+			GameObject copy = Copy(source, source.name + "(Clone)", null, map);
+			foreach (object part in map.Values)
+			{
+				for (System.Type t = part.GetType(); part is Component && t != typeof(Component); t = t.BaseType)
+				{
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					{
+						object value = f.GetValue(part);
+						if (value is IList list && value.GetType().IsGenericType)
+						{
+							IList fresh = (IList)System.Activator.CreateInstance(value.GetType());
+							foreach (object item in list) fresh.Add(item != null && map.TryGetValue(item, out object m) ? m : item);
+							f.SetValue(part, fresh);
+						}
+						else if (value != null && map.TryGetValue(value, out object mapped))
+						{
+							f.SetValue(part, mapped);
+						}
+					}
+				}
+			}
+			Engine.Wake();
+			return (Object)map[original];
+		}
+
+		static GameObject Copy(GameObject source, string name, Transform parent, Dictionary<object, object> map)
+		{
+			GameObject copy = new GameObject(name);
+			copy.transform.parent = parent;
+			copy.transform.localPosition = parent == null ? source.transform.position : source.transform.localPosition;
 			copy.transform.localScale = source.transform.localScale;
 			copy.tag = source.tag;
 			copy.SetActiveQuiet(source.activeSelf);
-			var map = new Dictionary<object, object> { { source, copy }, { source.transform, copy.transform } };
+			map[source] = copy;
+			map[source.transform] = copy.transform;
 			foreach (Component part in source.components)
 			{
 				if (part is Transform) continue;
@@ -36,28 +66,9 @@ namespace UnityEngine
 				copy.components.Add(clone);
 				map[part] = clone;
 			}
-			foreach (Component clone in copy.components)
-			{
-				for (System.Type t = clone.GetType(); t != typeof(Component); t = t.BaseType)
-				{
-					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					{
-						object value = f.GetValue(clone);
-						if (value is IList list && value.GetType().IsGenericType)
-						{
-							IList fresh = (IList)System.Activator.CreateInstance(value.GetType());
-							foreach (object item in list) fresh.Add(item != null && map.TryGetValue(item, out object m) ? m : item);
-							f.SetValue(clone, fresh);
-						}
-						else if (value != null && map.TryGetValue(value, out object mapped))
-						{
-							f.SetValue(clone, mapped);
-						}
-					}
-				}
-			}
-			Engine.Wake();
-			return original is Component ? (Object)map[original] : copy;
+			foreach (GameObject child in Engine.SceneObjects())
+				if (child.transform.parent == source.transform) Copy(child, child.name, copy.transform, map);
+			return copy;
 		}
 
 		public static void Destroy(Object obj, float t = 0f)
