@@ -108,12 +108,14 @@ public static class Scenes
 	{
 		GameObject panel = Get("StageController_Script.stage0" + (c + 1));
 		panel.transform.parent = Get("spacewarMenu").transform;
+		panel.SetActive(c == 0);
 		var stages = new List<MonoBehaviour>();
 		for (int k = 1; Type.GetType(Chapters[c] + "StageManager_" + k.ToString("00") + ", Game") != null; k++)
 		{
 			MonoBehaviour manager = Place(Type.GetType(Chapters[c] + "StageManager_" + k.ToString("00") + ", Game"), panel);
 			MonoBehaviour battle = Place(Type.GetType(Battles[c] + k.ToString("00") + ", Game"), manager.gameObject);
 			GameObject clearMark = Get(manager.name + ".clearMark");
+			clearMark.AddComponent<UISprite>().spriteName = "clearMark";
 			clearMark.transform.parent = manager.transform;
 			clearMark.SetActive(false);
 			Set(manager, "completeStage", battle.gameObject);
@@ -172,6 +174,7 @@ public static class Scenes
 	static UIButton Button(GameObject o)
 	{
 		if (o.GetComponent<UIButton>() == null) Own<Collider>(o).tag = "button";
+		if (o.GetComponent<UISprite>() == null) o.AddComponent<UISprite>().spriteName = o.name;
 		return Own<UIButton>(o);
 	}
 

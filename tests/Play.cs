@@ -24,6 +24,25 @@ public static class Play
 		return data;
 	}
 
+	/// <summary>A new data folder whose PlayerPrefs hold the given values, as an earlier run would have saved them.</summary>
+	public static string Saved(params (string key, object value)[] prefs)
+	{
+		string data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(data);
+		var ints = new System.Collections.Generic.Dictionary<string, int>();
+		var strings = new System.Collections.Generic.Dictionary<string, string>();
+		foreach (var (key, value) in prefs)
+			if (value is int i) ints[key] = i; else strings[key] = value.ToString();
+		File.WriteAllText(Path.Combine(data, "PlayerPrefs.json"), System.Text.Json.JsonSerializer.Serialize(new { ints, strings }));
+		return data;
+	}
+
+	/// <summary>Taps the active object called name, as the example's tap NAME; fails the test when there is none.</summary>
+	public static void Tap(string name)
+	{
+		Xunit.Assert.True(Scenes.Tap(name), "no active object called " + name);
+	}
+
 	public static string Label(string name)
 	{
 		return GameObject.Find(name).GetComponent<UILabel>().text;

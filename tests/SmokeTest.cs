@@ -1,0 +1,21 @@
+using UnityEngine;
+using Xunit;
+
+public class SavedProgressTest
+{
+	[Fact]
+	public void SecondStartContinuesWhereTheFirstStopped()
+	{
+		string data = Play.Start(Play.Saved(("totalwater", "100000")));
+		Play.Tap("MarineSpawner_Script");
+		Play.Tap("CommandBtnEvent");
+		Play.Tap("CommandUpgradeBtnEvent");
+		Engine.Run(0.2f);
+		Assert.Equal("1", Play.Label("MarineNumLabel_Script"));
+		Play.Start(data);
+		Assert.Equal("1", Play.Label("MarineNumLabel_Script"));
+		Assert.Equal(2, CommandInfo_Script.commandCurrentLevel);
+		Assert.Equal(6, GameManager.MyPower);
+		Assert.Equal(1, MarineSpawner_Script.CurrentMarineNum);
+	}
+}
