@@ -20,7 +20,7 @@ public static class Scenes
 		{ "woowhanBtn", "WhoowanBtnEvent" }, { "whoowanbtn", "WhoowanBtnEvent" }, { "whoowanObj", "WhoowanBtnEvent" },
 		{ "warBtn01", "SpaceWarBtnEvent01" }, { "warBtn02", "SpaceWarBtnEvent02" }, { "warBtn03", "SpaceWarBtnEvent03" }, { "warBtn04", "SpaceWarBtnEvent04" },
 		{ "warBtn05", "SpaceWarBtnEvent05" }, { "warBtn06", "SpaceWarBtnEvent06" }, { "warBtn07", "SpaceWarBtnEvent07" }, { "warBtn08", "EventWarBtn" },
-		{ "WarAnimation", "WarAniObj" }, { "LoseAlarm", "loseAlarm" }, { "BackBtnObj", "ExitObj" },
+		{ "WarAnimation", "WarAniObj" }, { "LoseAlarm", "loseAlarm" }, { "BackBtnObj", "ExitObj" }, { "ExitObj", "ExitObj" },
 		{ "completeAlarm", "CompleteAlarm" }, { "CompleteAlarmObj", "CompleteAlarm" },
 		{ "whoowanAniObj", "WhoowanAniScript" }, { "whoowanWinAniObj", "WhoowanWinAniScript" },
 		{ "ShowImg", "FirstshowImg_Script" }, { "FirstShowImg", "FirstshowImg_Script" },
