@@ -58,7 +58,7 @@ public static class Scenes
 		{ "EventWarBtn", "spacewarMenu" }, { "FirstshowImg_Script", "spacewarMenu" }, { "WarAniObj", "spacewarMenu" },
 		{ "PlayerAttack_Script", "spacewarMenu" }, { "EnemyAttack_Script", "spacewarMenu" }, { "PlayerCurrentEnergy_Script", "spacewarMenu" },
 		{ "EnemyCurrentEnergy_Script", "spacewarMenu" }, { "PlayerCritical_Script", "spacewarMenu" }, { "PlayerTotalEnergy_Script", "spacewarMenu" },
-		{ "EnemyTotalEnergy_Script", "spacewarMenu" }, { "WhoowanBtnEvent", "StageController_Script.stage04" },
+		{ "EnemyTotalEnergy_Script", "spacewarMenu" }, { "loseAlarm", "spacewarMenu" }, { "WhoowanBtnEvent", "StageController_Script.stage04" },
 		{ "AniCloseBtnEvent_Script", "WarAniObj" }, { "LoseBtnEvent_Script", "loseAlarm" }, { "CompleteAlarmBtnEvent", "CompleteAlarm" },
 		{ "FirstshowCloseBtn_Script", "FirstshowImg_Script" }, { "ReviewCloseBtnEvent", "ReviewBtnEvent" },
 		{ "OKBtnEvent_Script", "ExitObj" }, { "CancelBtnEvent", "ExitObj" },
