@@ -7,6 +7,7 @@ public class SavedProgressTest
 	public void SecondStartContinuesWhereTheFirstStopped()
 	{
 		string data = Play.Start(Play.Saved(("totalwater", "100000")));
+		Assert.False(Play.Shown("woowhanIcon"));
 		Play.Tap("MarineSpawner_Script");
 		Play.Tap("CommandBtnEvent");
 		Play.Tap("CommandUpgradeBtnEvent");
@@ -17,5 +18,9 @@ public class SavedProgressTest
 		Assert.Equal(2, CommandInfo_Script.commandCurrentLevel);
 		Assert.Equal(6, GameManager.MyPower);
 		Assert.Equal(1, MarineSpawner_Script.CurrentMarineNum);
+		PlayerPrefs.SetInt("clearwhoowannum", 1);
+		Engine.Flush();
+		Play.Start(data);
+		Assert.True(Play.Shown("woowhanIcon"));
 	}
 }
