@@ -36,7 +36,7 @@ public static class Scenes
 	static readonly Dictionary<string, string> ObjectName = new Dictionary<string, string>
 	{
 		{ "PlayerAlarmControl_script", "PlayerAlarmController" }, { "EnemyAlarmControl_Script", "EnemyAlarmController" },
-		{ "MonsterBtnEvent_Script", "MonsterBtnEvent" }, { "ScvalMove_Script", "Scval" },
+		{ "MonsterBtnEvent_Script", "MonsterBtnEvent" },
 	};
 
 	/// <summary>Menus, alarms, cutscenes and what the scripts show later start hidden.</summary>
@@ -207,7 +207,7 @@ public static class Scenes
 		Own<UISprite>(o);
 		Own<AudioSource>(o);
 		Own<Collider>(o);
-		return o.GetComponent<ScvalMove_Script>() ?? o.AddComponent<ScvalMove_Script>();
+		return o.AddComponent<ScvalMove_Script>();
 	}
 
 	/// <summary>A monster prefab: sprite, sound, button, a collider tagged monster, its entry tween and its hit effect.</summary>

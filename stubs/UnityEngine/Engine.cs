@@ -11,7 +11,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		/// <summary>Game time that one frame advances.</summary>
-		public const float Step = 0.02f;
+		internal const float Step = 0.02f;
 
 		class Routine { public MonoBehaviour owner; public IEnumerator body; public double wakeAt; public long lastFrame; public bool dead; }
 		class Call { public MonoBehaviour owner; public string method; public double at; public double repeat; }

@@ -39,7 +39,7 @@ namespace UnityEngine
 		public static void InitState(int seed) { generator = new System.Random(seed); }
 
 		/// <summary>From min up to max, max excluded.</summary>
-		public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
+		public static int Range(int min, int max) { return generator.Next(min, max); }
 
 		/// <summary>From min to max, both included.</summary>
 		public static float Range(float min, float max) { return min + (max - min) * (generator.Next(0, 16777217) / 16777216f); }
