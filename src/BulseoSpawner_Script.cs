@@ -19,6 +19,7 @@ public class BulseoSpawner_Script : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		if (CurrentBulseoNum > 0) bulseoObj.SetActive(true);
 		
 		
 	}

@@ -39,6 +39,7 @@ public class CommandUpgradeBtnEvent : MonoBehaviour {
 
                 // All changed values are saved immediately so that quitting the game cannot lose a
                 // purchase. The 64-bit values are saved as strings.
+                PlayerPrefs.SetString("totalwater", string.Empty + GameManager.TotalWater);
                 PlayerPrefs.SetInt("mypower", GameManager.MyPower);
                 PlayerPrefs.SetInt("commandcurrentlevel", CommandInfo_Script.commandCurrentLevel);
                 PlayerPrefs.SetInt("commandnextlevel", CommandInfo_Script.commandNextLevel);

@@ -20,6 +20,7 @@ public class GoliyatSpawner_Script : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		if (CurrentGoliyatNum > 0) goliyatObj.SetActive(true);
 		
 		
 	}

@@ -19,6 +19,7 @@ public class MarineSpawner_Script : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		if (CurrentMarineNum > 0) marineObj.SetActive(true);
 
 	
 	}

@@ -14,6 +14,7 @@ public class TankSpawner_Script : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		if (CurrentTankNum > 0) tankObj.SetActive(true);
 	
 	}
 	
