@@ -33,12 +33,13 @@ public class AbitamBtnEvent_Script : MonoBehaviour
 
     public void ClickShipBtn()
     {
-        // This purchase sets no power and no in-memory grade, only the saved grade 12.
+        // This purchase sets no power; it sets and saves grade 12.
         if (GameManager.TotalWater >= 15322783012207)
         {
             GameManager.spaceshipHp = 3000000;
             GameManager.spaceshipCritical = 28;
             GameManager.spaceshipDodge = 13;
+            GameManager.CurrentShipGrade = 12;
             GameManager.buySpaceShipNum = 1;
             PlayerPrefs.SetInt("spaceshipHp", 3000000);
             PlayerPrefs.SetInt("spaceshipCritical", 28);
@@ -55,8 +56,8 @@ public class AbitamBtnEvent_Script : MonoBehaviour
         }
         else
         {
-            // Unlike the cheaper ships, no need-money alarm is shown here.
             Debug.Log("show need money");
+            StartCoroutine(SetActiveObjInSecond(needMoneyAlarm, 1f));
         }
     }
 

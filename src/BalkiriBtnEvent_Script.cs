@@ -44,12 +44,10 @@ public class BalkiriBtnEvent_Script : MonoBehaviour
             GameManager.buySpaceShipNum = 1;
             GameManager.spaceshipPower = 1000;
 
-            // The saved critical (3) and dodge (2) differ from the in-memory values above (5, 3),
-            // so they change after a reload.
             PlayerPrefs.SetInt("spaceshippower", 1000);
             PlayerPrefs.SetInt("spaceshipHp", 5000);
-            PlayerPrefs.SetInt("spaceshipCritical", 3);
-            PlayerPrefs.SetInt("spaceshipDodge", 2);
+            PlayerPrefs.SetInt("spaceshipCritical", 5);
+            PlayerPrefs.SetInt("spaceshipDodge", 3);
             PlayerPrefs.SetInt("currentshipgrade", 2);
             PlayerPrefs.SetInt("buySpaceShipNum", 1);
             // This is subtracted only after the check above, so the ulong total cannot wrap below

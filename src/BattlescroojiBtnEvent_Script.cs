@@ -33,12 +33,13 @@ public class BattlescroojiBtnEvent_Script : MonoBehaviour
 
     public void ClickShipBtn()
     {
-        // This purchase sets no power and no in-memory grade, only the saved grade 15.
+        // This purchase sets no power; it sets and saves grade 15.
         if (GameManager.TotalWater >= 1396288601987370)
         {
             GameManager.spaceshipHp = 10000000;
             GameManager.spaceshipCritical = 35;
             GameManager.spaceshipDodge = 20;
+            GameManager.CurrentShipGrade = 15;
             GameManager.buySpaceShipNum = 1;
             PlayerPrefs.SetInt("spaceshipHp", 10000000);
             PlayerPrefs.SetInt("spaceshipCritical", 35);
@@ -55,8 +56,8 @@ public class BattlescroojiBtnEvent_Script : MonoBehaviour
         }
         else
         {
-            // No need-money alarm is shown when the player cannot afford it.
             Debug.Log("show need money");
+            StartCoroutine(SetActiveObjInSecond(needMoneyAlarm, 1f));
         }
     }
 

@@ -40,6 +40,7 @@ public class BoyscoutBtnEvent_Script : MonoBehaviour
             GameManager.spaceshipHp = 500000;
             GameManager.spaceshipCritical = 20; 
             GameManager.spaceshipDodge = 10;
+            GameManager.CurrentShipGrade = 9;
 
             GameManager.buySpaceShipNum = 1;
 
@@ -62,8 +63,8 @@ public class BoyscoutBtnEvent_Script : MonoBehaviour
         }
         else
         {
-            // needMoneyAlarm is never shown here; only the log line runs.
             Debug.Log("show need money");
+            StartCoroutine(SetActiveObjInSecond(needMoneyAlarm, 1f));
         }
     }
 

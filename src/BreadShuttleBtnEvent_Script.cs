@@ -39,6 +39,7 @@ public class BreadShuttleBtnEvent_Script : MonoBehaviour
             GameManager.spaceshipHp = 1000000;
             GameManager.spaceshipCritical = 22; 
             GameManager.spaceshipDodge = 10;
+            GameManager.CurrentShipGrade = 10;
 
             GameManager.buySpaceShipNum = 1;
 
@@ -46,7 +47,6 @@ public class BreadShuttleBtnEvent_Script : MonoBehaviour
             PlayerPrefs.SetInt("spaceshipHp", 1000000);
             PlayerPrefs.SetInt("spaceshipCritical", 22);
             PlayerPrefs.SetInt("spaceshipDodge", 10);
-            // The grade is saved only to PlayerPrefs and is not set on GameManager here.
             PlayerPrefs.SetInt("currentshipgrade", 10);
             PlayerPrefs.SetInt("buySpaceShipNum", 1);
 
@@ -61,8 +61,8 @@ public class BreadShuttleBtnEvent_Script : MonoBehaviour
         }
         else
         {
-            // needMoneyAlarm is not activated on this path.
             Debug.Log("show need money");
+            StartCoroutine(SetActiveObjInSecond(needMoneyAlarm, 1f));
         }
     }
 

@@ -39,6 +39,7 @@ public class CarridaBtnEvent_Script : MonoBehaviour //카리다
             GameManager.spaceshipHp = 7000000;
             GameManager.spaceshipCritical = 32; 
             GameManager.spaceshipDodge = 15;
+            GameManager.CurrentShipGrade = 14;
 
             GameManager.buySpaceShipNum = 1;
 
@@ -46,7 +47,6 @@ public class CarridaBtnEvent_Script : MonoBehaviour //카리다
             PlayerPrefs.SetInt("spaceshipHp", 7000000);
             PlayerPrefs.SetInt("spaceshipCritical", 32);
             PlayerPrefs.SetInt("spaceshipDodge", 15);
-            // The grade value is saved only to PlayerPrefs and is not set on GameManager.
             PlayerPrefs.SetInt("currentshipgrade", 14);
             PlayerPrefs.SetInt("buySpaceShipNum", 1);
 
@@ -60,8 +60,8 @@ public class CarridaBtnEvent_Script : MonoBehaviour //카리다
         }
         else
         {
-            // needMoneyAlarm is not activated here.
             Debug.Log("show need money");
+            StartCoroutine(SetActiveObjInSecond(needMoneyAlarm, 1f));
         }
     }
 

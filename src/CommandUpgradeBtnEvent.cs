@@ -43,7 +43,8 @@ public class CommandUpgradeBtnEvent : MonoBehaviour {
                 PlayerPrefs.SetInt("mypower", GameManager.MyPower);
                 PlayerPrefs.SetInt("commandcurrentlevel", CommandInfo_Script.commandCurrentLevel);
                 PlayerPrefs.SetInt("commandnextlevel", CommandInfo_Script.commandNextLevel);
-                PlayerPrefs.SetString("secondwater", string.Empty + GameManager.SecondWater);
+                // While the 10x boost runs, the value without it is saved.
+                PlayerPrefs.SetString("secondwater", string.Empty + (SecondMoneyUpBtnEvent.clickbtn ? GameManager.SecondWater / 10 : GameManager.SecondWater));
                 PlayerPrefs.SetString("currentsecondwater", string.Empty + CommandInfo_Script.CurrentSecondWater);
                 PlayerPrefs.SetString("nextsecondwater", string.Empty + CommandInfo_Script.NextSecondWater);
                 PlayerPrefs.SetString("upgradeprice", string.Empty + CommandInfo_Script.UpgradePrice);

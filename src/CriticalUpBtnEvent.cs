@@ -29,8 +29,9 @@ public class CriticalUpBtnEvent : MonoBehaviour
 			
 			GameManager.myCristalNum -= 5;
 			PlayerPrefs.SetInt("mycristalnum",GameManager.myCristalNum);
-			// Each click starts its own timer, so the first one to end restores the base value
-			// early.
+			// Each click restarts the timer, so the base value comes back ten seconds after the last
+			// click.
+			StopAllCoroutines();
 			StartCoroutine(SetFalseInSecond(10f));
 		}
 	}

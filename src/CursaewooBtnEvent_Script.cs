@@ -44,9 +44,7 @@ public class CursaewooBtnEvent_Script : MonoBehaviour
             GameManager.spaceshipPower = 4500;
 
             PlayerPrefs.SetInt("spaceshippower", 4500);
-            // The saved HP (20000) differs from the in-memory 23000, so the value after a reload
-            // will be lower.
-            PlayerPrefs.SetInt("spaceshipHp", 20000);
+            PlayerPrefs.SetInt("spaceshipHp", 23000);
             PlayerPrefs.SetInt("spaceshipCritical", 9);
             PlayerPrefs.SetInt("spaceshipDodge", 4);
             PlayerPrefs.SetInt("currentshipgrade", 4);

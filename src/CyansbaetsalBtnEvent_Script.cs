@@ -44,9 +44,7 @@ public class CyansbaetsalBtnEvent_Script : MonoBehaviour
             GameManager.spaceshipPower = 8500;
 
             PlayerPrefs.SetInt("spaceshippower", 8500);
-            // The saved HP (50000) differs from the in-memory 55000, so a reload gives a lower
-            // value.
-            PlayerPrefs.SetInt("spaceshipHp", 50000);
+            PlayerPrefs.SetInt("spaceshipHp", 55000);
             PlayerPrefs.SetInt("spaceshipCritical", 11);
             PlayerPrefs.SetInt("spaceshipDodge", 5);
             PlayerPrefs.SetInt("currentshipgrade", 5);

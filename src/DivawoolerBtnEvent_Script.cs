@@ -44,9 +44,7 @@ public class DivawoolerBtnEvent_Script : MonoBehaviour
             GameManager.spaceshipPower = 13000;
 
             PlayerPrefs.SetInt("spaceshippower", 13000);
-            // The saved HP (100000) differs from the in-memory 150000, so a reload gives a lower
-            // value.
-            PlayerPrefs.SetInt("spaceshipHp", 100000);
+            PlayerPrefs.SetInt("spaceshipHp", 150000);
             PlayerPrefs.SetInt("spaceshipCritical", 15);
             PlayerPrefs.SetInt("spaceshipDodge", 9);
             PlayerPrefs.SetInt("currentshipgrade", 7);

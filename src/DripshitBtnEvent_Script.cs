@@ -44,9 +44,7 @@ public class DripshitBtnEvent_Script : MonoBehaviour
             GameManager.spaceshipPower = 10000;
 
             PlayerPrefs.SetInt("spaceshippower", 10000);
-            // The saved HP (70000) differs from the in-memory 85000, so a reload gives a lower
-            // value.
-            PlayerPrefs.SetInt("spaceshipHp", 70000);
+            PlayerPrefs.SetInt("spaceshipHp", 85000);
             PlayerPrefs.SetInt("spaceshipCritical", 13);
             PlayerPrefs.SetInt("spaceshipDodge", 7);
             PlayerPrefs.SetInt("currentshipgrade", 6);

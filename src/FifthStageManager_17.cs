@@ -39,21 +39,20 @@ public class FifthStageManager_17 : MonoBehaviour
 
 			PlayerPrefs.SetInt ("clearstage5-17",1);
 			// Started every frame while cleared; the flag check inside stops repeated windows
-			// after the first finishes.
+			// once the first has started.
 			StartCoroutine(ShowCompleteAlarm());
 		}
     }
 
 	IEnumerator ShowCompleteAlarm(){
-		// Coroutines started during the 1.5 s wait all pass this check before the flag is set.
+		// The flag is set before the 1.5 s wait, so coroutines started during it skip the body.
 		if(showAlarmNum05 == 0){			//보스 스테이지를 처음 깼을 때만 완료창을 보여준다.
+			showAlarmNum05 = 1;
 			yield return new WaitForSeconds(1.5f);
 			WarAnimation.SetActive(false);
 			playerAlarm.SetActive(false);
 			enemyAlarm.SetActive(false);
 			completeAlarm.SetActive(true);
-
-			showAlarmNum05 = 1;
 
 			PlayerPrefs.SetInt ("showalarmnum05",showAlarmNum05);
 		}

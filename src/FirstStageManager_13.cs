@@ -17,8 +17,8 @@ public class FirstStageManager_13 : MonoBehaviour
     public static int clearStageBool01_13;
 
     /// <summary>
-    /// Becomes 1 after the completion alarm has shown and is saved, so the alarm appears only once
-    /// across sessions.
+    /// Becomes 1 when the completion alarm is first scheduled and is saved once it shows, so the
+    /// alarm appears only once across sessions.
     /// </summary>
     int showAlarmNum01 = 0;
 
@@ -47,17 +47,16 @@ public class FirstStageManager_13 : MonoBehaviour
 
     IEnumerator ShowCompleteAlarm()
     {
-        // All coroutines started during the 1.5 second wait pass this check before any of them
-        // sets the flag, so each will run the body.
+        // The flag is set before the 1.5 second wait, so coroutines started during it skip the
+        // body.
         if(showAlarmNum01 == 0)
         {
+            showAlarmNum01 = 1;
             yield return new WaitForSeconds(1.5f);
             WarAnimation.SetActive(false);
             playerAlarm.SetActive(false);
             enemyAlarm.SetActive(false);
             completeAlarm.SetActive(true);
-
-            showAlarmNum01 = 1;
 
             PlayerPrefs.SetInt("showalarmnum01", showAlarmNum01);
         }

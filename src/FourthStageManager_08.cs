@@ -47,10 +47,11 @@ public class FourthStageManager_08 : MonoBehaviour
 
     IEnumerator ShowCompleteAlarm()
     {
-        // Once the alarm has been shown, later calls do nothing, so replaying or reloading never
+        // Once the alarm has been scheduled, later calls do nothing, so replaying or reloading never
         // shows it again.
         if (showAlarmNum04 == 0)
         {
+            showAlarmNum04 = 1;
             // The 1.5 second wait lets the last hit's animation and labels play before they are
             // hidden.
             yield return new WaitForSeconds(1.5f);
@@ -59,7 +60,6 @@ public class FourthStageManager_08 : MonoBehaviour
             playerAlarm.SetActive(false);
             enemyAlarm.SetActive(false);
             completeAlarm.SetActive(true);
-            showAlarmNum04 = 1;
             // Saving 1 here is what stops the alarm from appearing again after a restart.
             PlayerPrefs.SetInt("showalarmnum04", showAlarmNum04);
         }

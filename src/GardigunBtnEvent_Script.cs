@@ -37,6 +37,7 @@ public class GardigunBtnEvent_Script : MonoBehaviour //가디건
             GameManager.spaceshipHp = 1500000;
             GameManager.spaceshipCritical = 25; 
             GameManager.spaceshipDodge = 12;
+            GameManager.CurrentShipGrade = 11;
 
             GameManager.buySpaceShipNum = 1;
 
@@ -44,7 +45,6 @@ public class GardigunBtnEvent_Script : MonoBehaviour //가디건
             PlayerPrefs.SetInt("spaceshipHp", 1500000);
             PlayerPrefs.SetInt("spaceshipCritical", 25);
             PlayerPrefs.SetInt("spaceshipDodge", 12);
-            // The grade is written only to PlayerPrefs, not to GameManager.
             PlayerPrefs.SetInt("currentshipgrade", 11);
             PlayerPrefs.SetInt("buySpaceShipNum", 1);
 
@@ -58,8 +58,8 @@ public class GardigunBtnEvent_Script : MonoBehaviour //가디건
         }
         else
         {
-            // needMoneyAlarm stays hidden; only the log runs.
             Debug.Log("show need money");
+            StartCoroutine(SetActiveObjInSecond(needMoneyAlarm, 1f));
         }
     }
 

@@ -38,6 +38,7 @@ public class SabetBtnEvent_Script : MonoBehaviour //사베트
             GameManager.spaceshipHp = 300000;
             GameManager.spaceshipCritical = 17; 
             GameManager.spaceshipDodge = 10;
+            GameManager.CurrentShipGrade = 8;
 
             GameManager.buySpaceShipNum = 1;
 
@@ -45,7 +46,6 @@ public class SabetBtnEvent_Script : MonoBehaviour //사베트
             PlayerPrefs.SetInt("spaceshipHp", 300000);
             PlayerPrefs.SetInt("spaceshipCritical", 17);
             PlayerPrefs.SetInt("spaceshipDodge", 10);
-            // The grade is saved only to PlayerPrefs.
             PlayerPrefs.SetInt("currentshipgrade", 8);
             PlayerPrefs.SetInt("buySpaceShipNum", 1);
 
@@ -59,8 +59,8 @@ public class SabetBtnEvent_Script : MonoBehaviour //사베트
         }
         else
         {
-            // needMoneyAlarm is not shown on this path.
             Debug.Log("show need money");
+            StartCoroutine(SetActiveObjInSecond(needMoneyAlarm, 1f));
         }
     }
 

@@ -44,9 +44,7 @@ public class SchooljuiBtnEvent_Script : MonoBehaviour
             GameManager.spaceshipPower = 2000;
 
             PlayerPrefs.SetInt("spaceshippower", 2000);
-            // The saved HP (8000) differs from the in-memory 10000, so a reload gives a lower
-            // value.
-            PlayerPrefs.SetInt("spaceshipHp", 8000);
+            PlayerPrefs.SetInt("spaceshipHp", 10000);
             PlayerPrefs.SetInt("spaceshipCritical", 7);
             PlayerPrefs.SetInt("spaceshipDodge", 3);
             PlayerPrefs.SetInt("currentshipgrade", 3);

@@ -5,7 +5,7 @@ public class ScvMoneyUpBtnEvent : MonoBehaviour {
 	
 	public GameObject ScvUpObj;
 	
-	private bool clickbtn;
+	public static bool clickbtn;
 	
 	public void ClickScvMoneyUpBtn()
 	{

@@ -45,7 +45,8 @@ public class ScvMoneyUpgradeBtnEvent : MonoBehaviour {
                 Debug.Log("waterUpgradePrice2 : " + GameManager.scvUpgradePrice);
                 GameManager.scvUpgradeNum++;
                 PlayerPrefs.SetInt("scvupgradenum", GameManager.scvUpgradeNum);
-                PlayerPrefs.SetString("scvalwater", string.Empty + GameManager.ScvalWater);
+                // While the 10x boost runs, the value without it is saved.
+                PlayerPrefs.SetString("scvalwater", string.Empty + (ScvMoneyUpBtnEvent.clickbtn ? GameManager.ScvalWater / 10 : GameManager.ScvalWater));
                 PlayerPrefs.SetString("totalwater", string.Empty + GameManager.TotalWater);
                 PlayerPrefs.SetString("scvupgradeprice", string.Empty + GameManager.scvUpgradePrice);
             }

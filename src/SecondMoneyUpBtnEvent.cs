@@ -5,7 +5,7 @@ public class SecondMoneyUpBtnEvent : MonoBehaviour {
 
 	public GameObject secondUpObj;
 	
-	private bool clickbtn;
+	public static bool clickbtn;
 	
 	public void ClickSecondMoneyUpBtn()
 	{

@@ -49,13 +49,13 @@ public class SecondStageManager_13 : MonoBehaviour
     {
         if(showAlarmNum02 == 0)
         {
+            showAlarmNum02 = 1;
             // The wait lets the battle animation play out before the battle visuals are hidden.
             yield return new WaitForSeconds(1.5f);
             WarAnimation.SetActive(false);
             playerAlarm.SetActive(false);
             enemyAlarm.SetActive(false);
             completeAlarm.SetActive(true);
-            showAlarmNum02 = 1;
             // Saved so that the alarm never shows again after a restart.
             PlayerPrefs.SetInt("showalarmnum02", showAlarmNum02);
         }  

@@ -38,7 +38,7 @@ public class SelectBtnEvent2_01 : MonoBehaviour
         WarAniObj.SetActive(true);
         // The player attacks before the enemy.
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     /// <summary>
@@ -75,7 +75,7 @@ public class SelectBtnEvent2_01 : MonoBehaviour
                 // Same expression and same rand, so the label matches the damage taken.
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * rand * 3);
 
-                if(GameManager.enemyHp <= 0)
+                if(GameManager.enemyHp <= 0 && SecondStageManager_01.clearStageBool02_1 == 0)
                 {
                     SecondStageManager_01.clearStageBool02_1 = 1;
 
@@ -93,7 +93,7 @@ public class SelectBtnEvent2_01 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * rand);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * rand);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && SecondStageManager_01.clearStageBool02_1 == 0)
                 {
                     SecondStageManager_01.clearStageBool02_1 = 1;
 

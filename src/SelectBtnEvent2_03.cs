@@ -37,7 +37,7 @@ public class SelectBtnEvent2_03 : MonoBehaviour
         WarAniObj.SetActive(true);
         // The player attacks before the enemy.
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     /// <summary>
@@ -74,7 +74,7 @@ public class SelectBtnEvent2_03 : MonoBehaviour
                 // Same expression and same rand, so the label matches the damage taken.
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * rand * 3);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && SecondStageManager_03.clearStageBool02_3 == 0)
                 {
                     SecondStageManager_03.clearStageBool02_3 = 1;
 
@@ -92,7 +92,7 @@ public class SelectBtnEvent2_03 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * rand);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * rand);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && SecondStageManager_03.clearStageBool02_3 == 0)
                 {
 
                     SecondStageManager_03.clearStageBool02_3 = 1;

@@ -37,7 +37,7 @@ public class SelectBtnEvent2_06 : MonoBehaviour
         WarAniObj.SetActive(true);
         // The player attacks before the enemy.
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     /// <summary>
@@ -74,7 +74,7 @@ public class SelectBtnEvent2_06 : MonoBehaviour
                 // Same expression and same rand, so the label matches the damage taken.
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * rand * 3);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && SecondStageManager_06.clearStageBool02_6 == 0)
                 {
                     SecondStageManager_06.clearStageBool02_6 = 1;
 
@@ -92,7 +92,7 @@ public class SelectBtnEvent2_06 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * rand);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * rand);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && SecondStageManager_06.clearStageBool02_6 == 0)
                 {
                     SecondStageManager_06.clearStageBool02_6 = 1;
 

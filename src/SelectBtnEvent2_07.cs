@@ -35,9 +35,9 @@ public class SelectBtnEvent2_07 : MonoBehaviour {
 
 		WarAniObj.SetActive (true);
 
-		// The enemy fires back even when this shot has just cleared the stage.
+		// The enemy fires back only while it still has HP after this shot.
 		ShowPlayerLabel ();
-		ShowEnemyLabel ();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel ();
 
 	}
 	
@@ -68,7 +68,7 @@ public class SelectBtnEvent2_07 : MonoBehaviour {
 				GameManager.enemyHp = GameManager.enemyHp - (int)(GameManager.totalPower * damageRatio01 * 3);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01 * 3);
 
-				if (GameManager.enemyHp <= 0){
+				if (GameManager.enemyHp <= 0 && SecondStageManager_07.clearStageBool02_7 == 0){
 					// 7번 스테이지 클리어
 					SecondStageManager_07.clearStageBool02_7 = 1;
 					GameManager.SecondWater += 6000;
@@ -85,7 +85,7 @@ public class SelectBtnEvent2_07 : MonoBehaviour {
 				// 적군 HP 줄이기
 				GameManager.enemyHp = GameManager.enemyHp - (int)(GameManager.totalPower * damageRatio01);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01);
-				if (GameManager.enemyHp <= 0){
+				if (GameManager.enemyHp <= 0 && SecondStageManager_07.clearStageBool02_7 == 0){
 					// 7번 스테이지 클리어
 					SecondStageManager_07.clearStageBool02_7 = 1;
 					GameManager.SecondWater += 6000;

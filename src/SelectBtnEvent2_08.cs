@@ -38,9 +38,9 @@ public class SelectBtnEvent2_08 : MonoBehaviour {
 		
 		WarAniObj.SetActive (true);
 		
-		// The enemy fires back even when this shot has just cleared the stage.
+		// The enemy fires back only while it still has HP after this shot.
 		ShowPlayerLabel ();
-		ShowEnemyLabel ();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel ();
 		
 	}
 	
@@ -71,7 +71,7 @@ public class SelectBtnEvent2_08 : MonoBehaviour {
 				GameManager.enemyHp = GameManager.enemyHp - (int)(GameManager.totalPower * damageRatio01 * 3);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01 * 3);
 				
-				if (GameManager.enemyHp <= 0){
+				if (GameManager.enemyHp <= 0 && SecondStageManager_08.clearStageBool02_8 == 0){
 					// 8번 스테이지 클리어
 					SecondStageManager_08.clearStageBool02_8 = 1;
 					GameManager.SecondWater += 6200;
@@ -88,7 +88,7 @@ public class SelectBtnEvent2_08 : MonoBehaviour {
 				// 적군 HP 줄이기
 				GameManager.enemyHp = GameManager.enemyHp - (int)(GameManager.totalPower * damageRatio01);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01);
-				if (GameManager.enemyHp <= 0){
+				if (GameManager.enemyHp <= 0 && SecondStageManager_08.clearStageBool02_8 == 0){
 					// 8번 스테이지 클리어
 					SecondStageManager_08.clearStageBool02_8 = 1;
 					GameManager.SecondWater += 6200;

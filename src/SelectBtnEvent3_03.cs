@@ -36,10 +36,10 @@ public class SelectBtnEvent3_03 : MonoBehaviour
         // Fixed enemy strength for this stage; it scales the damage the ship takes.
         GameManager.enemyPower = 6250;
         WarAniObj.SetActive(true);
-        // Player attack runs first, so a killing blow still sets the clear flag even if the ship
-        // is lost in the same press.
+        // Player attack runs first, so a killing blow sets the clear flag and the enemy does not
+        // strike back in the same press.
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     void ShowPlayerLabel()
@@ -69,7 +69,7 @@ public class SelectBtnEvent3_03 : MonoBehaviour
                 // dealt.
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * criticalNum * 3);
                 // The reward is paid on the press that drops health to zero or below.
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && ThirdStageManager_03.clearStageBool03_3 == 0)
                 {
                     ThirdStageManager_03.clearStageBool03_3 = 1;
                     // The balance is stored as a string and must be saved in that form.
@@ -85,7 +85,7 @@ public class SelectBtnEvent3_03 : MonoBehaviour
                 float attackNum = Random.Range(1f, 2f);
                 GameManager.enemyHp -= (int)(GameManager.totalPower * attackNum);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * attackNum);
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && ThirdStageManager_03.clearStageBool03_3 == 0)
                 {
                     ThirdStageManager_03.clearStageBool03_3 = 1;
                     GameManager.SecondWater = GameManager.SecondWater + 8300;

@@ -31,8 +31,7 @@ public class SelectBtnEvent3_07 : MonoBehaviour
     }
 
     /// <summary>
-    /// Player strike first, then enemy strike. Both always run, even when the first one clears the
-    /// stage.
+    /// Player strike first, then enemy strike, which runs only while the enemy still has HP.
     /// </summary>
     public void ClickSelectBtn01()
     {
@@ -46,7 +45,7 @@ public class SelectBtnEvent3_07 : MonoBehaviour
         WarAniObj.SetActive(true);
 
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     private void ShowPlayerLabel() //아군 타격 라벨
@@ -74,7 +73,7 @@ public class SelectBtnEvent3_07 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * RandomAttackDmgRange * 3);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * RandomAttackDmgRange * 3);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && ThirdStageManager_07.clearStageBool03_7 == 0)
                 {
                     // The stage manager watches this flag to save the clear and show the next
                     // stage.
@@ -91,7 +90,7 @@ public class SelectBtnEvent3_07 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * RandomAttackDmgRange);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * RandomAttackDmgRange);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && ThirdStageManager_07.clearStageBool03_7 == 0)
                 {
                     ThirdStageManager_07.clearStageBool03_7 = 1;
                     GameManager.SecondWater += 9000;

@@ -31,8 +31,8 @@ public class SelectBtnEvent4_01 : MonoBehaviour
     }
 
     /// <summary>
-    /// Each press resolves the player strike and then the enemy strike. The second always runs,
-    /// even after a win.
+    /// Each press resolves the player strike and then the enemy strike. The second runs only
+    /// while the enemy still has HP.
     /// </summary>
     public void ClickSelectBtn01()
     {
@@ -46,7 +46,7 @@ public class SelectBtnEvent4_01 : MonoBehaviour
         WarAniObj.SetActive(true);
 
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     private void ShowPlayerLabel() //아군 타격 라벨
@@ -74,7 +74,7 @@ public class SelectBtnEvent4_01 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * RandomAttackDmgRange * 3);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * RandomAttackDmgRange * 3);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FourthStageManager_01.clearStageBool04_1 == 0)
                 {
                     // The manager sees this flag in its Update, saves the clear and unlocks stage
                     // 4-2.
@@ -92,7 +92,7 @@ public class SelectBtnEvent4_01 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * RandomAttackDmgRange);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * RandomAttackDmgRange);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FourthStageManager_01.clearStageBool04_1 == 0)
                 {
                     FourthStageManager_01.clearStageBool04_1 = 1;
                     GameManager.SecondWater += 8900;

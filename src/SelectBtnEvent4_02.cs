@@ -29,7 +29,7 @@ public class SelectBtnEvent4_02 : MonoBehaviour
     }
 
     /// <summary>
-    /// One press runs the player strike, then the enemy strike; both always happen.
+    /// One press runs the player strike, then the enemy strike if the enemy still has HP.
     /// </summary>
     public void ClickSelectBtn01()
     {
@@ -43,7 +43,7 @@ public class SelectBtnEvent4_02 : MonoBehaviour
         WarAniObj.SetActive(true);
 
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     private void ShowPlayerLabel() //아군 타격 라벨
@@ -70,7 +70,7 @@ public class SelectBtnEvent4_02 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * RandomAttackDmgRange * 3);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * RandomAttackDmgRange * 3);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FourthStageManager_02.clearStageBool04_2 == 0)
                 {
                     // Signals the stage manager to save the clear and reveal the next stage.
                     FourthStageManager_02.clearStageBool04_2 = 1;
@@ -87,7 +87,7 @@ public class SelectBtnEvent4_02 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * RandomAttackDmgRange);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * RandomAttackDmgRange);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FourthStageManager_02.clearStageBool04_2 == 0)
                 {
                     FourthStageManager_02.clearStageBool04_2 = 1;
                     GameManager.SecondWater += 9300;

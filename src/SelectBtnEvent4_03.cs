@@ -43,7 +43,7 @@ public class SelectBtnEvent4_03 : MonoBehaviour
         WarAniObj.SetActive(true);
 
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     private void ShowPlayerLabel() //아군 타격 라벨
@@ -71,7 +71,7 @@ public class SelectBtnEvent4_03 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * RandomAttackDmgRange * 3);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * RandomAttackDmgRange * 3);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FourthStageManager_03.clearStageBool04_3 == 0)
                 {
                     // The flag makes FourthStageManager_03 save the clear and unlock stage 4-4.
                     FourthStageManager_03.clearStageBool04_3 = 1;
@@ -88,7 +88,7 @@ public class SelectBtnEvent4_03 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * RandomAttackDmgRange);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * RandomAttackDmgRange);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FourthStageManager_03.clearStageBool04_3 == 0)
                 {
                     FourthStageManager_03.clearStageBool04_3 = 1;
                     GameManager.SecondWater += 9700;

@@ -53,7 +53,7 @@ public class SelectBtnEvent4_04 : MonoBehaviour
         // The player strikes first, so enemy HP and the reward are updated before the player's
         // ship takes damage.
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
         
     }
     void ShowPlayerLabel()
@@ -86,7 +86,7 @@ public class SelectBtnEvent4_04 : MonoBehaviour
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randNum3 * 3f);
                 // Enemy HP at or below zero sets the stage's clear flag, and FourthStageManager_04
                 // picks that up. It also adds the reward and saves the total as a string.
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FourthStageManager_04.clearStageBool04_4 == 0)
                 {
                     FourthStageManager_04.clearStageBool04_4 = 1; 
                     GameManager.SecondWater = GameManager.SecondWater + 10000;
@@ -100,7 +100,7 @@ public class SelectBtnEvent4_04 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * randNum3);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randNum3);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FourthStageManager_04.clearStageBool04_4 == 0)
                 {
                     FourthStageManager_04.clearStageBool04_4 = 1;
                     GameManager.SecondWater = GameManager.SecondWater + 10000;

@@ -53,7 +53,7 @@ public class SelectBtnEvent4_08 : MonoBehaviour
         // The player strikes first, so enemy HP and the reward are updated before the player's
         // ship takes damage.
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
         
     }
     void ShowPlayerLabel()
@@ -85,7 +85,7 @@ public class SelectBtnEvent4_08 : MonoBehaviour
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randNum3 * 3f);
                 // Enemy HP at or below zero sets the stage's clear flag, and FourthStageManager_08
                 // picks that up. It also adds the reward and saves the total as a string.
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FourthStageManager_08.clearStageBool04_8 == 0)
                 {
                     FourthStageManager_08.clearStageBool04_8 = 1;
                     GameManager.SecondWater = GameManager.SecondWater + 13000;
@@ -99,7 +99,7 @@ public class SelectBtnEvent4_08 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * randNum3);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randNum3);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FourthStageManager_08.clearStageBool04_8 == 0)
                 {
                     FourthStageManager_08.clearStageBool04_8 = 1;
                     GameManager.SecondWater = GameManager.SecondWater + 13000;

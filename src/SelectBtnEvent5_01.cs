@@ -27,8 +27,7 @@ public class SelectBtnEvent5_01 : MonoBehaviour
     }
 
 	/// <summary>
-	/// One round: player hits first, then enemy; both rolls happen even if the first kills the
-	/// enemy.
+	/// One round: player hits first, then enemy, unless the first hit kills the enemy.
 	/// </summary>
 	public	void	ClickSelectBtn01(){
 
@@ -40,7 +39,7 @@ public class SelectBtnEvent5_01 : MonoBehaviour
 		WarAniObj.SetActive(true);
 
 		ShowPlayerLabel();
-		ShowEnemyLabel();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel();
 	}
 
 
@@ -74,9 +73,9 @@ public class SelectBtnEvent5_01 : MonoBehaviour
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomCriticalrange * 3f);
 
 				//치명타를 입힌 플레이어 문구로 전해주기
-				if(GameManager.enemyHp <= 0){
-					// Fires on any hit that leaves health at or below zero, so further hits keep
-					// paying out.
+				if(GameManager.enemyHp <= 0 && FifthStageManager_01.clearStageBool05_1 == 0){
+					// Fires on the first hit that leaves health at or below zero; the clear flag keeps
+					// further hits from paying out.
 					FifthStageManager_01.clearStageBool05_1 = 1;
 					GameManager.SecondWater += 14000;
 					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
@@ -94,7 +93,7 @@ public class SelectBtnEvent5_01 : MonoBehaviour
 
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomrange);
 
-				if(GameManager.enemyHp <= 0){
+				if(GameManager.enemyHp <= 0 && FifthStageManager_01.clearStageBool05_1 == 0){
 					FifthStageManager_01.clearStageBool05_1 = 1;
 					GameManager.SecondWater += 14000;
 					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
@@ -110,7 +109,7 @@ public class SelectBtnEvent5_01 : MonoBehaviour
 
 
 	/// <summary>
-	/// Enemy attack always follows the player attack in the same click, even after a win.
+	/// Enemy attack follows the player attack in the same click while the enemy still has HP.
 	/// </summary>
 	void	ShowEnemyLabel(){
 

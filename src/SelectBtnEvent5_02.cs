@@ -38,7 +38,7 @@ public class SelectBtnEvent5_02 : MonoBehaviour
 		WarAniObj.SetActive(true);
 
 		ShowPlayerLabel();
-		ShowEnemyLabel();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel();
 	}
 
 
@@ -72,8 +72,8 @@ public class SelectBtnEvent5_02 : MonoBehaviour
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomCriticalrange * 3f);
 
 				//치명타를 입힌 플레이어 문구로 전해주기
-				if(GameManager.enemyHp <= 0){
-					// Health can go below zero and each later hit repeats this grant.
+				if(GameManager.enemyHp <= 0 && FifthStageManager_02.clearStageBool05_2 == 0){
+					// Health can go below zero; the clear flag keeps later hits from repeating this grant.
 					FifthStageManager_02.clearStageBool05_2 = 1;
 					GameManager.SecondWater += 14300;
 					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
@@ -91,7 +91,7 @@ public class SelectBtnEvent5_02 : MonoBehaviour
 
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomrange);
 
-				if(GameManager.enemyHp <= 0){
+				if(GameManager.enemyHp <= 0 && FifthStageManager_02.clearStageBool05_2 == 0){
 					FifthStageManager_02.clearStageBool05_2 = 1;
 					GameManager.SecondWater += 14300;
 					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
@@ -107,7 +107,7 @@ public class SelectBtnEvent5_02 : MonoBehaviour
 
 
 	/// <summary>
-	/// Runs right after the player attack even if the enemy already fell.
+	/// Runs right after the player attack unless the enemy has fallen.
 	/// </summary>
 	void	ShowEnemyLabel(){
 

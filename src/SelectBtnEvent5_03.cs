@@ -38,7 +38,7 @@ public class SelectBtnEvent5_03 : MonoBehaviour
 		WarAniObj.SetActive(true);
 
 		ShowPlayerLabel();
-		ShowEnemyLabel();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel();
 	}
 
 
@@ -72,9 +72,8 @@ public class SelectBtnEvent5_03 : MonoBehaviour
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomCriticalrange * 3f);
 
 				//치명타를 입힌 플레이어 문구로 전해주기
-				if(GameManager.enemyHp <= 0){
-					// Any hit at or below zero health repeats the reward; it is not limited to one
-					// payout.
+				if(GameManager.enemyHp <= 0 && FifthStageManager_03.clearStageBool05_3 == 0){
+					// The reward is paid once, on the hit that clears the stage.
 					FifthStageManager_03.clearStageBool05_3 = 1;
 					GameManager.SecondWater += 14800;
 					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
@@ -92,7 +91,7 @@ public class SelectBtnEvent5_03 : MonoBehaviour
 
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomrange);
 
-				if(GameManager.enemyHp <= 0){
+				if(GameManager.enemyHp <= 0 && FifthStageManager_03.clearStageBool05_3 == 0){
 					FifthStageManager_03.clearStageBool05_3 = 1;
 					GameManager.SecondWater += 14800;
 					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
@@ -108,7 +107,7 @@ public class SelectBtnEvent5_03 : MonoBehaviour
 
 
 	/// <summary>
-	/// Enemy strikes back in the same click regardless of the player result.
+	/// Enemy strikes back in the same click unless the player's attack has felled it.
 	/// </summary>
 	void	ShowEnemyLabel(){
 

@@ -38,7 +38,7 @@ public class SelectBtnEvent5_04 : MonoBehaviour
 		WarAniObj.SetActive(true);
 
 		ShowPlayerLabel();
-		ShowEnemyLabel();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel();
 	}
 
 
@@ -72,8 +72,8 @@ public class SelectBtnEvent5_04 : MonoBehaviour
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomCriticalrange * 3f);
 
 				//치명타를 입힌 플레이어 문구로 전해주기
-				if(GameManager.enemyHp <= 0){
-					// Also fires on later hits while health stays at or below zero.
+				if(GameManager.enemyHp <= 0 && FifthStageManager_04.clearStageBool05_4 == 0){
+					// Pays only while the stage is not yet cleared.
 					FifthStageManager_04.clearStageBool05_4 = 1;
 					GameManager.SecondWater += 15200;
 					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
@@ -91,7 +91,7 @@ public class SelectBtnEvent5_04 : MonoBehaviour
 
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomrange);
 
-				if(GameManager.enemyHp <= 0){
+				if(GameManager.enemyHp <= 0 && FifthStageManager_04.clearStageBool05_4 == 0){
 					FifthStageManager_04.clearStageBool05_4 = 1;
 					GameManager.SecondWater += 15200;
 					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
@@ -107,7 +107,7 @@ public class SelectBtnEvent5_04 : MonoBehaviour
 
 
 	/// <summary>
-	/// Always runs after the player attack, even on victory.
+	/// Runs after the player attack, except on victory.
 	/// </summary>
 	void	ShowEnemyLabel(){
 

@@ -38,7 +38,7 @@ public class SelectBtnEvent5_05 : MonoBehaviour
 		WarAniObj.SetActive(true);
 
 		ShowPlayerLabel();
-		ShowEnemyLabel();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel();
 	}
 
 
@@ -72,8 +72,8 @@ public class SelectBtnEvent5_05 : MonoBehaviour
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomCriticalrange * 3f);
 
 				//치명타를 입힌 플레이어 문구로 전해주기
-				if(GameManager.enemyHp <= 0){
-					// Repeats the reward on every later hit while health is at or below zero.
+				if(GameManager.enemyHp <= 0 && FifthStageManager_05.clearStageBool05_5 == 0){
+					// Pays once; the clear flag stops later hits from repeating the reward.
 					FifthStageManager_05.clearStageBool05_5 = 1;
 					GameManager.SecondWater += 16000;
 					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
@@ -91,7 +91,7 @@ public class SelectBtnEvent5_05 : MonoBehaviour
 
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomrange);
 
-				if(GameManager.enemyHp <= 0){
+				if(GameManager.enemyHp <= 0 && FifthStageManager_05.clearStageBool05_5 == 0){
 					FifthStageManager_05.clearStageBool05_5 = 1;
 					GameManager.SecondWater += 16000;
 					PlayerPrefs.SetString ("secondwater", "" + GameManager.SecondWater);
@@ -107,7 +107,7 @@ public class SelectBtnEvent5_05 : MonoBehaviour
 
 
 	/// <summary>
-	/// Enemy counterattack always follows in the same click.
+	/// Enemy counterattack follows in the same click while the enemy still has HP.
 	/// </summary>
 	void	ShowEnemyLabel(){
 

@@ -39,9 +39,9 @@ public class SelectBtnEvent5_10 : MonoBehaviour
 		
 		WarAniObj.SetActive(true);
 		
-		// The counterattack still runs when this attack has just cleared the stage.
+		// The counterattack runs only if this attack has not cleared the stage.
 		ShowPlayerLabel();
-		ShowEnemyLabel();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel();
 	}
 	
 	/// <summary>
@@ -77,7 +77,7 @@ public class SelectBtnEvent5_10 : MonoBehaviour
 
 				
 				//게임 승리
-				if(GameManager.enemyHp <= 0)
+				if(GameManager.enemyHp <= 0 && FifthStageManager_10.clearStageBool05_10 == 0)
 				{
 					//전쟁 승리
 					FifthStageManager_10.clearStageBool05_10 = 1;
@@ -98,7 +98,7 @@ public class SelectBtnEvent5_10 : MonoBehaviour
 				
 				
 				//게임 승리
-				if(GameManager.enemyHp <= 0)
+				if(GameManager.enemyHp <= 0 && FifthStageManager_10.clearStageBool05_10 == 0)
 				{
 					//전쟁 승리
 					FifthStageManager_10.clearStageBool05_10 = 1;

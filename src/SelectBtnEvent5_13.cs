@@ -41,10 +41,10 @@ public class SelectBtnEvent5_13 : MonoBehaviour
 		
 		WarAniObj.SetActive (true);
 		
-		// Player shot is resolved first, so the enemy shoots back even on the click that drops its
-		// health to zero or below.
+		// Player shot is resolved first, so the enemy does not shoot back on the click that drops
+		// its health to zero or below.
 		ShowPlayerLabel();
-		ShowEnemyLabel ();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel ();
 	}
 
 	void ShowPlayerLabel()
@@ -81,9 +81,9 @@ public class SelectBtnEvent5_13 : MonoBehaviour
 				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp*3);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp*3);
 				
-				// Health is not clamped and this check runs on every hit while it stays at or
-				// below zero, so each further hit pays the reward again.
-				if(GameManager.enemyHp<=0)
+				// Health is not clamped; the clear flag keeps further hits at or below zero from
+				// paying the reward again.
+				if(GameManager.enemyHp<=0 && FifthStageManager_13.clearStageBool05_13 == 0)
 				{
 					FifthStageManager_13.clearStageBool05_13 = 1;
 
@@ -101,7 +101,7 @@ public class SelectBtnEvent5_13 : MonoBehaviour
 				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp);
 				
-				if(GameManager.enemyHp<=0)
+				if(GameManager.enemyHp<=0 && FifthStageManager_13.clearStageBool05_13 == 0)
 				{
 					FifthStageManager_13.clearStageBool05_13 = 1;
 

@@ -37,9 +37,9 @@ public class SelectBtnEvent5_14 : MonoBehaviour
 		
 		WarAniObj.SetActive (true);
 		
-		// Player strikes first; the enemy still strikes back after being brought to zero.
+		// Player strikes first; an enemy brought to zero does not strike back.
 		ShowPlayerLabel();
-		ShowEnemyLabel ();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel ();
 	}
 	
 	void ShowPlayerLabel()
@@ -71,8 +71,8 @@ public class SelectBtnEvent5_14 : MonoBehaviour
 				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp*3);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp*3);
 				
-				// Health is not clamped, so every hit at zero or below grants the 22000 again.
-				if(GameManager.enemyHp<=0)
+				// Health is not clamped; the clear flag keeps the 22000 from being granted again.
+				if(GameManager.enemyHp<=0 && FifthStageManager_14.clearStageBool05_14 == 0)
 				{
 					FifthStageManager_14.clearStageBool05_14 = 1;
 
@@ -90,7 +90,7 @@ public class SelectBtnEvent5_14 : MonoBehaviour
 				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp);
 				
-				if(GameManager.enemyHp<=0)
+				if(GameManager.enemyHp<=0 && FifthStageManager_14.clearStageBool05_14 == 0)
 				{
 					FifthStageManager_14.clearStageBool05_14 = 1;
 

@@ -37,9 +37,9 @@ public class SelectBtnEvent5_15 : MonoBehaviour
 		
 		WarAniObj.SetActive (true);
 		
-		// Player strikes first; the enemy answers even on the killing click.
+		// Player strikes first; the enemy does not answer on the killing click.
 		ShowPlayerLabel();
-		ShowEnemyLabel ();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel ();
 	}
 	
 	void ShowPlayerLabel()
@@ -71,8 +71,8 @@ public class SelectBtnEvent5_15 : MonoBehaviour
 				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp*3);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp*3);
 				
-				// No clamp on enemy health, so each later hit at zero or below pays 23000 again.
-				if(GameManager.enemyHp<=0)
+				// No clamp on enemy health; the clear flag keeps later hits from paying 23000 again.
+				if(GameManager.enemyHp<=0 && FifthStageManager_15.clearStageBool05_15 == 0)
 				{
 					FifthStageManager_15.clearStageBool05_15 = 1;
 
@@ -90,7 +90,7 @@ public class SelectBtnEvent5_15 : MonoBehaviour
 				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp);
 				
-				if(GameManager.enemyHp<=0)
+				if(GameManager.enemyHp<=0 && FifthStageManager_15.clearStageBool05_15 == 0)
 				{
 					FifthStageManager_15.clearStageBool05_15 = 1;
 

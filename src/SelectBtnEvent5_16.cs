@@ -37,9 +37,9 @@ public class SelectBtnEvent5_16 : MonoBehaviour
 		
 		WarAniObj.SetActive (true);
 		
-		// Player strikes first; the enemy answers even after dropping to zero.
+		// Player strikes first; the enemy does not answer after dropping to zero.
 		ShowPlayerLabel();
-		ShowEnemyLabel ();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel ();
 	}
 	
 	void ShowPlayerLabel()
@@ -71,8 +71,8 @@ public class SelectBtnEvent5_16 : MonoBehaviour
 				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp*3);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp*3);
 				
-				// Health is not clamped, so the 24000 repeats on every hit at zero or below.
-				if(GameManager.enemyHp<=0)
+				// Health is not clamped; the clear flag keeps the 24000 from repeating.
+				if(GameManager.enemyHp<=0 && FifthStageManager_16.clearStageBool05_16 == 0)
 				{
 					FifthStageManager_16.clearStageBool05_16 = 1;
 
@@ -90,7 +90,7 @@ public class SelectBtnEvent5_16 : MonoBehaviour
 				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp);
 				
-				if(GameManager.enemyHp<=0)
+				if(GameManager.enemyHp<=0 && FifthStageManager_16.clearStageBool05_16 == 0)
 				{
 					FifthStageManager_16.clearStageBool05_16 = 1;
 

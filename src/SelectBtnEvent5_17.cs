@@ -37,9 +37,9 @@ public class SelectBtnEvent5_17 : MonoBehaviour
 		
 		WarAniObj.SetActive (true);
 		
-		// Player strikes first; the enemy still answers on the killing click.
+		// Player strikes first; the enemy does not answer on the killing click.
 		ShowPlayerLabel();
-		ShowEnemyLabel ();
+		if (GameManager.enemyHp > 0) ShowEnemyLabel ();
 	}
 	
 	void ShowPlayerLabel()
@@ -71,8 +71,8 @@ public class SelectBtnEvent5_17 : MonoBehaviour
 				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp*3);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp*3);
 				
-				// Health is not clamped, so each hit at zero or below pays 30000 again.
-				if(GameManager.enemyHp<=0)
+				// Health is not clamped; the clear flag keeps the 30000 from being paid again.
+				if(GameManager.enemyHp<=0 && FifthStageManager_17.clearStageBool05_17 == 0)
 				{
 					FifthStageManager_17.clearStageBool05_17 = 1;
 
@@ -90,7 +90,7 @@ public class SelectBtnEvent5_17 : MonoBehaviour
 				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp);
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp);
 				
-				if(GameManager.enemyHp<=0)
+				if(GameManager.enemyHp<=0 && FifthStageManager_17.clearStageBool05_17 == 0)
 				{
 					FifthStageManager_17.clearStageBool05_17 = 1;
 

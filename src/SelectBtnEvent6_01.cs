@@ -53,7 +53,7 @@ public class SelectBtnEvent6_01 : MonoBehaviour
         // The player's attack resolves first and may clear the stage. The enemy side reads
         // enemyPower, so it must already hold 11800 here.
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     //플레이어(우리우주선공격데미지) UI 알람
@@ -92,7 +92,7 @@ public class SelectBtnEvent6_01 : MonoBehaviour
 
                 // A win sets the stage flag and adds 31000 SecondWater. The balance is saved as a
                 // string under "secondwater".
-                if(GameManager.enemyHp <= 0)
+                if(GameManager.enemyHp <= 0 && SixthStageManager_01.clearStageBool06_1 == 0)
                 {
                     SixthStageManager_01.clearStageBool06_1 = 1;
                     GameManager.SecondWater += 31000;
@@ -109,7 +109,7 @@ public class SelectBtnEvent6_01 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * randomNum);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomNum);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && SixthStageManager_01.clearStageBool06_1 == 0)
                 {
                     SixthStageManager_01.clearStageBool06_1 = 1;
                     GameManager.SecondWater += 31000;

@@ -52,7 +52,7 @@ public class SelectBtnEvent6_04 : MonoBehaviour
         // The player's attack resolves first and may clear the stage. The enemy side reads
         // enemyPower, so it must already hold 12300 here.
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     //플레이어(우리우주선공격데미지) UI 알람
@@ -91,7 +91,7 @@ public class SelectBtnEvent6_04 : MonoBehaviour
 
                 // A win sets the stage flag and adds 34000 SecondWater. The balance is saved as a
                 // string under "secondwater".
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && SixthStageManager_04.clearStageBool06_4 == 0)
                 {
                     SixthStageManager_04.clearStageBool06_4 = 1;
                     GameManager.SecondWater += 34000;
@@ -108,7 +108,7 @@ public class SelectBtnEvent6_04 : MonoBehaviour
                 GameManager.enemyHp -= (int)(GameManager.totalPower * randomNum);
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randomNum);
 
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && SixthStageManager_04.clearStageBool06_4 == 0)
                 {
                     SixthStageManager_04.clearStageBool06_4 = 1;
                     GameManager.SecondWater += 34000;

@@ -51,7 +51,7 @@ public class SelectBtnEvent7_01 : MonoBehaviour {
         //플레이어 전투라벨 보여주기
          ShowPlayerLabel();
         //적 전투라벨 보여주기
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
     
     void ShowPlayerLabel () {
@@ -82,7 +82,7 @@ public class SelectBtnEvent7_01 : MonoBehaviour {
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * playerRandomDamage*3);
                 // Clearing sets the flag and adds 42000. The total is stored as a string, so it
                 // must be read back with GetString.
-                if (GameManager.enemyHp <= 0) {
+                if (GameManager.enemyHp <= 0 && SeventhStageManager_01.clearStageBool07_1 == 0) {
                     SeventhStageManager_01.clearStageBool07_1 = 1;
                     GameManager.SecondWater += 42000;                   
                     PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
@@ -93,7 +93,7 @@ public class SelectBtnEvent7_01 : MonoBehaviour {
                 
                 GameManager.enemyHp = GameManager.enemyHp - ((int)((GameManager.totalPower) * playerRandomDamage));                
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * playerRandomDamage);
-                if (GameManager.enemyHp <= 0) {
+                if (GameManager.enemyHp <= 0 && SeventhStageManager_01.clearStageBool07_1 == 0) {
                     SeventhStageManager_01.clearStageBool07_1 = 1;
                     GameManager.SecondWater += 42000;                   
                     PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);

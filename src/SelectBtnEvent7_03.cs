@@ -37,7 +37,7 @@ public class SelectBtnEvent7_03 : MonoBehaviour {
 
     /// <summary>
     /// One click is one full round. The player's attack resolves first, then the enemy attacks
-    /// regardless of its remaining HP.
+    /// if it has HP left.
     /// </summary>
     public void ClickSelectBtn01 () {
 
@@ -51,7 +51,7 @@ public class SelectBtnEvent7_03 : MonoBehaviour {
         //플레이어 전투라벨 보여주기
          ShowPlayerLabel();
         //적 전투라벨 보여주기
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
 
@@ -83,7 +83,7 @@ public class SelectBtnEvent7_03 : MonoBehaviour {
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * playerRandomDamage*3);
                 // Clearing sets the flag and adds 44000. The total is stored as a string, so it
                 // must be read back with GetString.
-                if (GameManager.enemyHp <= 0) {
+                if (GameManager.enemyHp <= 0 && SeventhStageManager_03.clearStageBool07_3 == 0) {
                     SeventhStageManager_03.clearStageBool07_3 = 1;
                     GameManager.SecondWater += 44000;
                     PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
@@ -94,7 +94,7 @@ public class SelectBtnEvent7_03 : MonoBehaviour {
                 
                 GameManager.enemyHp = GameManager.enemyHp - ((int)((GameManager.totalPower) * playerRandomDamage));                
                 enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * playerRandomDamage);
-                if (GameManager.enemyHp <= 0) {
+                if (GameManager.enemyHp <= 0 && SeventhStageManager_03.clearStageBool07_3 == 0) {
                     SeventhStageManager_03.clearStageBool07_3 = 1;
                     GameManager.SecondWater += 44000;
                     PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);

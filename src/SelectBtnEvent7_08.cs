@@ -33,7 +33,7 @@ public class SelectBtnEvent7_08 : MonoBehaviour
 		
 		WarAniObj.SetActive(true);
 		ShowPlayerLabel(); //Player의 AlarmController 스크립트로 이동
-		ShowEnemyLabel();//Enemy의 AlarmController 스크립트로 이동
+		if (GameManager.enemyHp > 0) ShowEnemyLabel();//Enemy의 AlarmController 스크립트로 이동
 	}
 	
 	void ShowPlayerLabel()
@@ -63,8 +63,8 @@ public class SelectBtnEvent7_08 : MonoBehaviour
 				float damagerandom = Random.Range(1f, 2f);
 				GameManager.enemyHp -= (int)(GameManager.totalPower * damagerandom * 3); //적의 체력수치 파괴력 * 치명타 증폭계수 3
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damagerandom * 3);
-				// Hits that land after HP is already at or below zero pay the reward again.
-				if(GameManager.enemyHp <= 0)
+				// Once the clear flag is set, later hits at or below zero pay nothing more.
+				if(GameManager.enemyHp <= 0 && SeventhStageManager_08.clearStageBool07_8 == 0)
 				{
 					SeventhStageManager_08.clearStageBool07_8 = 1;
 					
@@ -80,7 +80,7 @@ public class SelectBtnEvent7_08 : MonoBehaviour
 				float damagerandom = Random.Range(1f, 2f);
 				GameManager.enemyHp -= (int)(GameManager.totalPower * damagerandom); //적의 체력수치 파괴력
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damagerandom);
-				if(GameManager.enemyHp <= 0)
+				if(GameManager.enemyHp <= 0 && SeventhStageManager_08.clearStageBool07_8 == 0)
 				{
 					SeventhStageManager_08.clearStageBool07_8 = 1;
 					

@@ -34,7 +34,7 @@ public class SelectBtnEvent7_09 : MonoBehaviour
 		
 		WarAniObj.SetActive(true);
 		ShowPlayerLabel(); //Player의 AlarmController 스크립트로 이동
-		ShowEnemyLabel();//Enemy의 AlarmController 스크립트로 이동
+		if (GameManager.enemyHp > 0) ShowEnemyLabel();//Enemy의 AlarmController 스크립트로 이동
 	}
 	
 	void ShowPlayerLabel()
@@ -62,9 +62,8 @@ public class SelectBtnEvent7_09 : MonoBehaviour
 				// 3600.
 				GameManager.enemyHp -= (int)(GameManager.totalPower * damagerandom * 3); //적의 체력수치 파괴력 * 치명타 증폭계수 3
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damagerandom * 3);
-				// Every later hit at zero or below also adds the reward and sets the clear flag
-				// again.
-				if(GameManager.enemyHp <= 0)
+				// Once the clear flag is set, later hits at zero or below add no more reward.
+				if(GameManager.enemyHp <= 0 && SeventhStageManager_09.clearStageBool07_9 == 0)
 				{
 					SeventhStageManager_09.clearStageBool07_9 = 1;
 					
@@ -79,7 +78,7 @@ public class SelectBtnEvent7_09 : MonoBehaviour
 				float damagerandom = Random.Range(1f, 2f);
 				GameManager.enemyHp -= (int)(GameManager.totalPower * damagerandom); //적의 체력수치 파괴력
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damagerandom);
-				if(GameManager.enemyHp <= 0)
+				if(GameManager.enemyHp <= 0 && SeventhStageManager_09.clearStageBool07_9 == 0)
 				{
 					SeventhStageManager_09.clearStageBool07_9 = 1;
 					

@@ -33,7 +33,7 @@ public class SelectBtnEvent7_10 : MonoBehaviour
 		
 		WarAniObj.SetActive(true);
 		ShowPlayerLabel(); //Player의 AlarmController 스크립트로 이동
-		ShowEnemyLabel();//Enemy의 AlarmController 스크립트로 이동
+		if (GameManager.enemyHp > 0) ShowEnemyLabel();//Enemy의 AlarmController 스크립트로 이동
 	}
 	
 	void ShowPlayerLabel()
@@ -61,7 +61,7 @@ public class SelectBtnEvent7_10 : MonoBehaviour
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damagerandom * 3);
 				// Setting the static flag lets SeventhStageManager_10.Update mark the stage
 				// cleared.
-				if(GameManager.enemyHp <= 0)
+				if(GameManager.enemyHp <= 0 && SeventhStageManager_10.clearStageBool07_10 == 0)
 				{
 					SeventhStageManager_10.clearStageBool07_10 = 1;
 					
@@ -77,7 +77,7 @@ public class SelectBtnEvent7_10 : MonoBehaviour
 				float damagerandom = Random.Range(1f, 2f);
 				GameManager.enemyHp -= (int)(GameManager.totalPower * damagerandom); //적의 체력수치 파괴력
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damagerandom);
-				if(GameManager.enemyHp <= 0)
+				if(GameManager.enemyHp <= 0 && SeventhStageManager_10.clearStageBool07_10 == 0)
 				{
 					SeventhStageManager_10.clearStageBool07_10 = 1;
 					

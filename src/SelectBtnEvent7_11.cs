@@ -33,7 +33,7 @@ public class SelectBtnEvent7_11 : MonoBehaviour
 		
 		WarAniObj.SetActive(true);
 		ShowPlayerLabel(); //Player의 AlarmController 스크립트로 이동
-		ShowEnemyLabel();//Enemy의 AlarmController 스크립트로 이동
+		if (GameManager.enemyHp > 0) ShowEnemyLabel();//Enemy의 AlarmController 스크립트로 이동
 	}
 	
 	void ShowPlayerLabel()
@@ -60,7 +60,7 @@ public class SelectBtnEvent7_11 : MonoBehaviour
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damagerandom * 3);
 				// Clearing here feeds SeventhStageManager_11, which shows the one-time complete
 				// panel.
-				if(GameManager.enemyHp <= 0)
+				if(GameManager.enemyHp <= 0 && SeventhStageManager_11.clearStageBool07_11 == 0)
 				{
 					SeventhStageManager_11.clearStageBool07_11 = 1;
 					
@@ -75,8 +75,8 @@ public class SelectBtnEvent7_11 : MonoBehaviour
 				float damagerandom = Random.Range(1f, 2f);
 				GameManager.enemyHp -= (int)(GameManager.totalPower * damagerandom); //적의 체력수치 파괴력
 				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damagerandom);
-				// Any hit at zero HP or below repeats the 100000 payout.
-				if(GameManager.enemyHp <= 0)
+				// The 100000 is paid once, on the hit that clears the stage.
+				if(GameManager.enemyHp <= 0 && SeventhStageManager_11.clearStageBool07_11 == 0)
 				{
 					SeventhStageManager_11.clearStageBool07_11 = 1;
 					//내가 받게 될 빨간물 양은 100000

@@ -38,7 +38,7 @@ public class SelectBtnEvent_01 : MonoBehaviour
         GameManager.enemyPower = 80;
         WarAniObj.SetActive(true);
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     void ShowPlayerLabel()
@@ -66,12 +66,11 @@ public class SelectBtnEvent_01 : MonoBehaviour
                 GameManager.enemyHp -= (int)((GameManager.totalPower) * (d)*3);
                 // The roll is computed again from the same d; it matches the damage already dealt.
                 enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * (d)*3);
-                if(GameManager.enemyHp <= 0)
+                if(GameManager.enemyHp <= 0 && FirstStageManager_01.clearStageBool01_1 == 0)
                 {
                     // Whichever stage is loaded, this button always marks stage 1-1 cleared.
                     FirstStageManager_01.clearStageBool01_1 = 1;
-                    // The 500 reward is paid whenever hp is at or below zero, so extra clicks
-                    // after the kill pay it again.
+                    // The 500 reward is paid once, when hp first drops to zero or below.
                     GameManager.SecondWater += 500;
                     PlayerPrefs.SetString("secondwater", "" + GameManager.SecondWater);
                 }
@@ -83,7 +82,7 @@ public class SelectBtnEvent_01 : MonoBehaviour
                 // A normal hit deals 1 to 2 times totalPower, truncated.
                 GameManager.enemyHp -= (int)((GameManager.totalPower) * (e));
                 enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * (e));
-                if(GameManager.enemyHp <= 0)
+                if(GameManager.enemyHp <= 0 && FirstStageManager_01.clearStageBool01_1 == 0)
                 {
                     FirstStageManager_01.clearStageBool01_1 = 1;
                     GameManager.SecondWater += 500;

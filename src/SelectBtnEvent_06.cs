@@ -56,9 +56,9 @@ public class SelectBtnEvent_06 : MonoBehaviour
 
         ShowPlayerLabel(); //플레이어 알람 정보 처리!!
 
-        // Runs whatever the player's attack did, so the enemy still strikes on the click that
+        // Runs only while the enemy has HP left, so the enemy does not strike on the click that
         // drops its HP to 0 or below.
-        ShowEnemyLabel(); //적 알람 정보 처리!!
+        if (GameManager.enemyHp > 0) ShowEnemyLabel(); //적 알람 정보 처리!!
 
 
     }//ClickSelectBtn06()...
@@ -112,7 +112,7 @@ public class SelectBtnEvent_06 : MonoBehaviour
 
 
                 //만약 적의 HP가 0보다 작거나 같다면?
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FirstStageManager_06.clearStageBool01_6 == 0)
                 {
                     // Reached when this hit leaves enemy HP at or below 0. The reward is saved as
                     // a string under "secondwater", so read it back with GetString.
@@ -155,7 +155,7 @@ public class SelectBtnEvent_06 : MonoBehaviour
 
 
                 //만약 적의 HP가 0보다 작거나 같다면?
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FirstStageManager_06.clearStageBool01_6 == 0)
                 {
                     FirstStageManager_06.clearStageBool01_6 = 1;
 

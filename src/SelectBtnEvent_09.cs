@@ -41,10 +41,10 @@ public class SelectBtnEvent_09 : MonoBehaviour
 
 
         WarAniObj.SetActive(true);
-        // The player attacks before the enemy. So on a winning blow, the enemy still hits back in
+        // The player attacks before the enemy. So on a winning blow, the enemy does not hit back in
         // the same click.
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     void ShowPlayerLabel()
@@ -75,7 +75,7 @@ public class SelectBtnEvent_09 : MonoBehaviour
                 enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * CriSpaceshipDmgRocation * 3);
                 // The reward is granted on each hit that leaves enemyHp at or below zero. The
                 // stage manager picks up the cleared flag in its own Update.
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FirstStageManager_09.clearStageBool01_9 == 0)
                 {
                     FirstStageManager_09.clearStageBool01_9 = 1;
                     GameManager.SecondWater += 3500;
@@ -91,7 +91,7 @@ public class SelectBtnEvent_09 : MonoBehaviour
                 // 350.
                 GameManager.enemyHp -= (int)((GameManager.totalPower) * SpaceshipDmgRocation);
                 enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * SpaceshipDmgRocation);
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FirstStageManager_09.clearStageBool01_9 == 0)
                 {
                     FirstStageManager_09.clearStageBool01_9 = 1;
                     GameManager.SecondWater += 3500;

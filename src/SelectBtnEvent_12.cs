@@ -41,10 +41,10 @@ public class SelectBtnEvent_12 : MonoBehaviour
 
 
         WarAniObj.SetActive(true);
-        // The player attacks before the enemy. So on a winning blow, the enemy still hits back in
+        // The player attacks before the enemy. So on a winning blow, the enemy does not hit back in
         // the same click.
         ShowPlayerLabel();
-        ShowEnemyLabel();
+        if (GameManager.enemyHp > 0) ShowEnemyLabel();
     }
 
     void ShowPlayerLabel()
@@ -75,7 +75,7 @@ public class SelectBtnEvent_12 : MonoBehaviour
                 enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * CriSpaceshipDmgRocation * 3);
                 // The reward is granted on each hit that leaves enemyHp at or below zero. The
                 // stage manager reads the cleared flag.
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FirstStageManager_12.clearStageBool01_12 == 0)
                 {
                     FirstStageManager_12.clearStageBool01_12 = 1;
                     GameManager.SecondWater += 4400;
@@ -89,7 +89,7 @@ public class SelectBtnEvent_12 : MonoBehaviour
                 // A normal hit deals totalPower times 1.0 to 2.0.
                 GameManager.enemyHp -= (int)((GameManager.totalPower) * SpaceshipDmgRocation);
                 enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * SpaceshipDmgRocation);
-                if (GameManager.enemyHp <= 0)
+                if (GameManager.enemyHp <= 0 && FirstStageManager_12.clearStageBool01_12 == 0)
                 {
                     FirstStageManager_12.clearStageBool01_12 = 1;
                     GameManager.SecondWater += 4400;

@@ -44,13 +44,13 @@ public class SeventhStageManager_11 : MonoBehaviour
 	{
 		if(showAlarmNum07 == 0)
 		{
+			showAlarmNum07 = 1;
 			// The wait lets the last hit's animation play before the fight views close.
 			yield return new WaitForSeconds(1.5f);
 			WarAnimation.SetActive(false);
 			playerAlarm.SetActive(false);
 			enemyAlarm.SetActive(false);
 			completeAlarm.SetActive(true);
-			showAlarmNum07 = 1;
 			PlayerPrefs.SetInt("showalarmnum07",showAlarmNum07);
 		}
 	}

@@ -24,7 +24,7 @@ public class ShipHealBtnEvetn : MonoBehaviour {
 				break;
 			
 			case 1: //spaceship 1
-				// Full HP per grade: 2500, 5000, 8000, 20000, 50000, 70000 and 100000 for grades 1
+				// Full HP per grade: 2500, 5000, 10000, 23000, 55000, 85000 and 150000 for grades 1
 				// to 7.
 				GameManager.spaceshipHp = 2500;
 				PlayerPrefs.SetInt ("spaceshipHp", 2500);
@@ -41,36 +41,36 @@ public class ShipHealBtnEvetn : MonoBehaviour {
 				break;
 			
 			case 3:	//spaceship 3
-				GameManager.spaceshipHp = 8000;
-				PlayerPrefs.SetInt ("spaceshipHp", 8000);
+				GameManager.spaceshipHp = 10000;
+				PlayerPrefs.SetInt ("spaceshipHp", 10000);
 				GameManager.myCristalNum -= 5;
 				PlayerPrefs.SetInt ("mycristalnum", GameManager.myCristalNum);
 				break;
 			
 			case 4: //spaceship 4
-				GameManager.spaceshipHp = 20000;
-				PlayerPrefs.SetInt ("spaceshipHp", 20000);
+				GameManager.spaceshipHp = 23000;
+				PlayerPrefs.SetInt ("spaceshipHp", 23000);
 				GameManager.myCristalNum -= 5;
 				PlayerPrefs.SetInt ("mycristalnum", GameManager.myCristalNum);
 				break;
 			
 			case 5: //spaceship 5
-				GameManager.spaceshipHp = 50000;
-				PlayerPrefs.SetInt ("spaceshipHp", 50000);
+				GameManager.spaceshipHp = 55000;
+				PlayerPrefs.SetInt ("spaceshipHp", 55000);
 				GameManager.myCristalNum -= 5;
 				PlayerPrefs.SetInt ("mycristalnum", GameManager.myCristalNum);
 				break;
 			
 			case 6: //spaceship 6
-				GameManager.spaceshipHp = 70000;
-				PlayerPrefs.SetInt ("spaceshipHp", 70000);
+				GameManager.spaceshipHp = 85000;
+				PlayerPrefs.SetInt ("spaceshipHp", 85000);
 				GameManager.myCristalNum -= 5;
 				PlayerPrefs.SetInt ("mycristalnum", GameManager.myCristalNum);
 				break;
 			
 			case 7: //spaceship 7
-				GameManager.spaceshipHp = 100000;
-				PlayerPrefs.SetInt ("spaceshipHp", 100000);
+				GameManager.spaceshipHp = 150000;
+				PlayerPrefs.SetInt ("spaceshipHp", 150000);
 				GameManager.myCristalNum -= 5;
 				PlayerPrefs.SetInt ("mycristalnum", GameManager.myCristalNum);
 				break;

@@ -40,8 +40,8 @@ public class SixthStageManager_07 : MonoBehaviour
 			
 			PlayerPrefs.SetInt("clearstage6-7",1);
 			
-			// Started every frame while cleared; the flag below stops repeats only after the first
-			// coroutine finishes its wait.
+			// Started every frame while cleared; the flag below stops repeats as soon as the first
+			// coroutine starts its wait.
 			StartCoroutine(ShowCompleteAlarm());
 		}
 	}
@@ -50,6 +50,7 @@ public class SixthStageManager_07 : MonoBehaviour
 	{
 		if(showAlarmNum06 == 0)
 		{
+			showAlarmNum06 = 1;
 			// Delay lets the battle animation and damage labels play before they are hidden.
 			yield return new WaitForSeconds(1.5f);
 			WarAnimation.SetActive (false);
@@ -58,7 +59,6 @@ public class SixthStageManager_07 : MonoBehaviour
 			completeAlarm.SetActive(true);
 			
 			// Saved so the notice is not shown again after a restart.
-			showAlarmNum06 = 1;
 			PlayerPrefs.SetInt("showalarmnum06",showAlarmNum06);
 		}
 	}

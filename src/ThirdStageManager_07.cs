@@ -17,8 +17,8 @@ public class ThirdStageManager_07 : MonoBehaviour
     public GameObject clearMark;
     public static int clearStageBool03_7;
     /// <summary>
-    /// 0 until the complete notice has been shown; saved so the notice appears once across
-    /// sessions.
+    /// 0 until the complete notice is scheduled; saved once it shows so the notice appears once
+    /// across sessions.
     /// </summary>
     int showAlarmNum03;
 
@@ -51,13 +51,13 @@ public class ThirdStageManager_07 : MonoBehaviour
     {
         if (showAlarmNum03 == 0)
         {
+            showAlarmNum03 = 1;
             yield return new WaitForSeconds(1.5f);
             WarAnimation.SetActive(false);
             playerAlarm.SetActive(false);
             enemyAlarm.SetActive(false);
             completeAlarm.SetActive(true);
-            // Set and saved together so a reload does not show the notice again.
-            showAlarmNum03 = 1;
+            // Saved so a reload does not show the notice again.
             PlayerPrefs.SetInt("showalarmnum03", showAlarmNum03);
         }
 

@@ -83,10 +83,9 @@ public class WhoowanBtnEvent : MonoBehaviour {
 
 
 		WarAniObj.SetActive (true);
-		// The player strikes before the boss, so the boss still hits back even on the turn it
-		// dies.
+		// The player strikes before the boss, so the boss does not hit back on the turn it dies.
 		ShowPlayerLabel ();
-		ShowEnemyLabel ();
+		if (whoowanHp > 0) ShowEnemyLabel ();
 	}
 	
 

@@ -38,6 +38,7 @@ public class YamadonBtnEvent_Script : MonoBehaviour //야마돈
             GameManager.spaceshipHp = 5000000;
             GameManager.spaceshipCritical = 30; 
             GameManager.spaceshipDodge = 14;
+            GameManager.CurrentShipGrade = 13;
 
             GameManager.buySpaceShipNum = 1;
 
@@ -45,7 +46,6 @@ public class YamadonBtnEvent_Script : MonoBehaviour //야마돈
             PlayerPrefs.SetInt("spaceshipHp", 5000000);
             PlayerPrefs.SetInt("spaceshipCritical", 30);
             PlayerPrefs.SetInt("spaceshipDodge", 14);
-            // The grade is saved only to PlayerPrefs.
             PlayerPrefs.SetInt("currentshipgrade", 13);
             PlayerPrefs.SetInt("buySpaceShipNum", 1);
 
@@ -59,8 +59,8 @@ public class YamadonBtnEvent_Script : MonoBehaviour //야마돈
         }
         else
         {
-            // needMoneyAlarm is not activated.
             Debug.Log("show need money");
+            StartCoroutine(SetActiveObjInSecond(needMoneyAlarm, 1f));
         }
     }
 

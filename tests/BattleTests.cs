@@ -31,6 +31,26 @@ public class BattleTests
 			.Append(("showalarmnum0" + chapter, (object)1)).ToArray();
 	}
 
+	/// <summary>Opens the war menu with every stage before the given one cleared and shows its chapter.</summary>
+	static void Frontier(int chapter, int stage, int power, int hp)
+	{
+		int[] stages = { 13, 13, 7, 8, 17, 7, 11 };
+		var clears = Enumerable.Range(1, chapter - 1).SelectMany(c => Cleared(c, stages[c - 1]))
+			.Concat(Enumerable.Range(1, stage - 1).Select(k => ("clearstage" + chapter + "-" + k, (object)1)));
+		OpenWar(power, hp, clears.ToArray());
+		for (int c = 1; c < chapter; c++)
+		{
+			Engine.Run(3f);
+			Play.Tap("NextStageBtnEvent");
+		}
+		Engine.Run(3f);
+	}
+
+	static string Button(int chapter, int stage)
+	{
+		return "SelectBtnEvent" + (chapter == 1 ? "" : chapter.ToString()) + "_" + stage.ToString("00");
+	}
+
 	static void Battle(string button, int seed)
 	{
 		Random.InitState(seed);
@@ -78,10 +98,58 @@ public class BattleTests
 		Assert.False(Play.Shown("WarAniObj"));
 		Assert.Equal(1, PlayerPrefs.GetInt("clearstage1-13"));
 		Assert.Equal(1, PlayerPrefs.GetInt("showalarmnum01"));
-		Engine.Run(1.5f); // the alarm coroutines started during the first 1.5 s have all run
 		Play.Tap("CompleteAlarmBtnEvent");
-		Engine.Run(0.5f);
+		Engine.Run(1.5f);
 		Assert.False(Play.Shown("CompleteAlarm"));
+	}
+
+	[Theory]
+	[InlineData(2, 13)]
+	[InlineData(3, 7)]
+	[InlineData(4, 8)]
+	[InlineData(5, 17)]
+	[InlineData(6, 7)]
+	[InlineData(7, 11)]
+	public void TheLastStagesCompleteAlarmShowsOnceAndStaysClosed(int chapter, int stage)
+	{
+		Frontier(chapter, stage, 10000000, 1000000);
+		Battle(Button(chapter, stage), Hit);
+		Engine.Run(1.6f);
+		Assert.True(Play.Shown("CompleteAlarm"));
+		Assert.Equal(1, PlayerPrefs.GetInt("showalarmnum0" + chapter));
+		Play.Tap("CompleteAlarmBtnEvent");
+		Engine.Run(1.5f);
+		Assert.False(Play.Shown("CompleteAlarm"));
+	}
+
+	[Theory]
+	[InlineData(1, 1)]
+	[InlineData(2, 1)]
+	[InlineData(2, 2)]
+	[InlineData(2, 3)]
+	[InlineData(2, 4)]
+	[InlineData(2, 5)]
+	[InlineData(3, 1)]
+	[InlineData(4, 5)]
+	[InlineData(4, 6)]
+	[InlineData(5, 7)]
+	[InlineData(5, 8)]
+	[InlineData(5, 9)]
+	[InlineData(6, 2)]
+	[InlineData(6, 3)]
+	[InlineData(6, 4)]
+	[InlineData(6, 5)]
+	[InlineData(6, 6)]
+	[InlineData(6, 7)]
+	[InlineData(7, 1)]
+	public void AnEnemyBroughtToZeroDoesNotStrikeBack(int chapter, int stage)
+	{
+		Frontier(chapter, stage, 10000000, 1); // any enemy hit would sink the ship
+		Battle(Button(chapter, stage), Hit);
+		Engine.Run(0.2f);
+		Assert.Equal(1, PlayerPrefs.GetInt("clearstage" + chapter + "-" + stage));
+		Assert.Equal((1, 1), (GameManager.spaceshipHp, GameManager.buySpaceShipNum));
+		Assert.False(Play.Shown("loseAlarm"));
 	}
 
 	[Fact]
@@ -184,8 +252,8 @@ public class BattleTests
 		Play.Tap("WhoowanAniScript");
 		Assert.False(Play.Shown("WhoowanAniScript"));
 
-		Battle("WhoowanBtnEvent", Hit); // 400003 x 1.96 >= 160000; the boss hits 9200 x 1.8022716 = 16580
-		Assert.Equal(983420, GameManager.spaceshipHp);
+		Battle("WhoowanBtnEvent", Hit); // 400003 x 1.96 >= 160000; a beaten boss does not hit back
+		Assert.Equal(1000000, GameManager.spaceshipHp);
 		Assert.Equal(3000UL, GameManager.ScvalWater);
 		Assert.Equal("3000", PlayerPrefs.GetString("scvalwater"));
 		Assert.Equal(1, PlayerPrefs.GetInt("clearwhoowannum"));

@@ -94,6 +94,20 @@ public class EconomyTests
 	}
 
 	[Fact]
+	public void UpgradesBoughtDuringA10xBoostSaveTheIncomeWithoutIt()
+	{
+		string data = Play.Start(Play.Saved(("totalwater", "100000"), ("mycristalnum", 10)));
+		Play.Tap("ScvMoneyUpBtnEvent");
+		Play.Tap("SecondMoneyUpBtnEvent");
+		Play.Tap("ScvMoneyUpgradeBtnEvent");
+		Play.Tap("CommandBtnEvent");
+		Play.Tap("CommandUpgradeBtnEvent");
+		Assert.Equal((10500UL, 5150L), (GameManager.ScvalWater, GameManager.SecondWater));
+		Play.Start(data);
+		Assert.Equal((1050UL, 515L), (GameManager.ScvalWater, GameManager.SecondWater));
+	}
+
+	[Fact]
 	public void AttackUpgradeRaisesEveryUnitKindAndOwnedUnitsPower()
 	{
 		Play.Start(Play.Saved(("totalwater", "100000"), ("currentmarinenum", 2), ("unitpowermarine", 20)));

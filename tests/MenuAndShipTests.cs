@@ -83,6 +83,26 @@ public class MenuAndShipTests
 		Assert.Equal("spaceship2", Play.Sprite("SpaceshipImgController"));
 	}
 
+	[Theory]
+	[InlineData("BalkiriBtnEvent_Script", "5000000")]
+	[InlineData("SchooljuiBtnEvent_Script", "15000000")]
+	[InlineData("CursaewooBtnEvent_Script", "60000000")]
+	[InlineData("CyansbaetsalBtnEvent_Script", "180000000")]
+	[InlineData("DripshitBtnEvent_Script", "540000000")]
+	[InlineData("DivawoolerBtnEvent_Script", "1080000000")]
+	[InlineData("SabetBtnEvent_Script", "37366945313")]
+	[InlineData("GardigunBtnEvent_Script", "3405062891602")]
+	public void ABoughtShipHasItsSavedStatsAndKeepsThemAfterARestart(string button, string price)
+	{
+		string data = Play.Start(Play.Saved(("totalwater", price)));
+		Play.Tap("SpaceShipMenuBtnEvent");
+		Play.Tap(button);
+		var bought = Stats();
+		Assert.Equal(PlayerPrefs.GetInt("currentshipgrade"), GameManager.CurrentShipGrade);
+		Play.Start(data);
+		Assert.Equal(bought, Stats());
+	}
+
 	[Fact]
 	public void RepairSpendsFiveCrystalsForTheShipsFullHp()
 	{
@@ -98,7 +118,7 @@ public class MenuAndShipTests
 
 	[Theory]
 	[InlineData(4, 4, 10, 4)] // too few crystals: nothing
-	[InlineData(4, 5, 20000, 0)] // grade 4 full HP for exactly 5 crystals
+	[InlineData(4, 5, 23000, 0)] // grade 4 full HP, as bought, for exactly 5 crystals
 	[InlineData(8, 5, 10, 5)] // grades past 7 have no repair case: nothing
 	public void RepairNeedsFiveCrystalsAndGivesTheGradesHp(int grade, int crystals, int hp, int left)
 	{

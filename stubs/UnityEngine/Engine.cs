@@ -214,6 +214,12 @@ namespace UnityEngine
 				if (r.owner.destroyed || !r.owner.gameObject.activeInHierarchy) r.dead = true;
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner)
+		{
+			foreach (Routine r in routines)
+				if (r.owner == owner) r.dead = true;
+		}
+
 		static void RunRoutines()
 		{
 			foreach (Routine r in routines.ToArray())
