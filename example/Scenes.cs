@@ -178,7 +178,7 @@ public static class Scenes
 		return Own<UIButton>(o);
 	}
 
-	/// <summary>Fills the script's public fields with the scene's objects, by the naming rules of design.md.</summary>
+	/// <summary>Fills the script's public fields with the scene's objects, by the scene's naming rules.</summary>
 	static void Wire(MonoBehaviour script)
 	{
 		Type t = script.GetType();

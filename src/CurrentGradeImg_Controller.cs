@@ -9,7 +9,7 @@ public class CurrentGradeImg_Controller : MonoBehaviour {
         // Requires a UISprite on the same object. Renaming the atlas renames the shared asset, so
         // the change reaches every sprite that uses it.
         CurrentCommandSp = GetComponent<UISprite>();
-        ((Object)CurrentCommandSp.atlas).name = "CommandAtlas";
+        CurrentCommandSp.atlas.name = "CommandAtlas";
     }
 	
 	// Update is called once per frame

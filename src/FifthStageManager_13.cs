@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine.UI;
 
 /// <summary>
-/// Class name differs from the file name; it handles "clearstage5-13" with its own enemy health.
+/// Handles "clearstage5-13" with its own enemy health.
 /// </summary>
 public class FifthStageManager_13 : MonoBehaviour
 {

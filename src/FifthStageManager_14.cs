@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine.UI;
 
 /// <summary>
-/// Handles "clearstage5-14"; class name does not match the file name, so look it up by class.
+/// Handles "clearstage5-14".
 /// </summary>
 public class FifthStageManager_14 : MonoBehaviour
 {

@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine.UI;
 
 /// <summary>
-/// Handles "clearstage5-16"; class name does not match the file name.
+/// Handles "clearstage5-16".
 /// </summary>
 public class FifthStageManager_16 : MonoBehaviour
 {

@@ -46,7 +46,7 @@ public class LoseBtnEvent_Script : MonoBehaviour {
 		playerAlarm.SetActive(false);
 		enemyAlarm.SetActive(false);
 		
-		// All six stage battle panels are hidden so no battle stays open behind the menu.
+		// The first six stage battle panels are hidden so no battle stays open behind the menu.
 		SpaceWarBtnEvent01.SetActive(false);
 		SpaceWarBtnEvent02.SetActive(false);
 		SpaceWarBtnEvent03.SetActive(false);

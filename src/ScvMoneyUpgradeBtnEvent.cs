@@ -34,7 +34,7 @@ public class ScvMoneyUpgradeBtnEvent : MonoBehaviour {
                 {
                     // Float math loses precision on large values before the result is cast back to
                     // UInt64.
-                    GameManager.ScvalWater += (System.UInt64)(((float)GameManager.ScvalWater * 5.2f) / 100);
+                    GameManager.ScvalWater += (System.UInt64)((GameManager.ScvalWater * 5.2f) / 100);
                 }
                 
                 // Pays the old price before raising it; with price 1000 the player pays 1000 and

@@ -2,11 +2,11 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
+/// <summary>
+/// Clears stage 2-11 and opens the next one once the clear flag is set.
+/// </summary>
 public class SecondStageManager_11 : MonoBehaviour
 {
-    /// <summary>
-    /// Clears stage 2-11 and opens the next one once the clear flag is set.
-    /// </summary>
     public GameObject completeStage;
     public GameObject NextStage;
 

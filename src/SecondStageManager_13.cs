@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Last stage of step two. Clearing it shows a completion alarm instead of opening a next stage.
+/// Last stage of chapter two. Clearing it shows a completion alarm instead of opening a next stage.
 /// </summary>
 public class SecondStageManager_13 : MonoBehaviour
 {

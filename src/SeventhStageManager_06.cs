@@ -29,7 +29,7 @@ public class SeventhStageManager_06 : MonoBehaviour
 			completeStage.SetActive(false);
 			clearMark.SetActive(true);
 			PlayerPrefs.SetInt("clearstage7-6",1);
-			// Started once per frame while cleared; only the delay differs between runs.
+			// Started once per frame while cleared.
 			StartCoroutine(GoNextStage());
 		}
 	}

@@ -1,4 +1,4 @@
-// Jobs 16-19 (stage battles, losing, chapters, boss) played through the real scene.
+// Stage battles, losing, chapters and the boss, played through the real scene.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Economy jobs (1, 2, 4-9 of jobs.md) played through the real scenes, and the price, cap and label rules they rest on.
+// The economy played through the real scenes, and the price, cap and label rules it rests on.
 using System.Linq;
 using UnityEngine;
 using Xunit;

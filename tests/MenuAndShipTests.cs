@@ -1,4 +1,4 @@
-// Jobs 12 (menus), 13 (buy a spaceship), 14 (repair the ship), 15 (space war menu) and 20 (ranking), played through the real scenes.
+// Menus, buying and repairing a spaceship, the space war menu and the ranking, played through the real scenes.
 using System;
 using System.IO;
 using System.Reflection;

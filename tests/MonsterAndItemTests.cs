@@ -1,4 +1,4 @@
-// Jobs 10 (monsters), 11 (crystal boosts), 21 (crystal shop), 22 (review), 23 (exit), played through the real scene.
+// Monsters, crystal boosts, the crystal shop, the review reward and exit, played through the real scene.
 using System;
 using System.IO;
 using UnityEngine;
