@@ -52,9 +52,9 @@ public class SelectBtnEvent2_06 : MonoBehaviour
         int avoidPossibility = 1;
         // Range(0, 100) gives 0 to 99, and the check uses <=. A value of 1 therefore means 2 hits
         // in 100 are dodged.
-        int randNum0 = Random.Range(0, 100);
+        int avoidRandNum = Random.Range(0, 100);
 
-        if (randNum0 <= avoidPossibility)
+        if (avoidRandNum <= avoidPossibility)
         {
             enemyalarmScript.AvoidEnemy();
         }
@@ -62,10 +62,10 @@ public class SelectBtnEvent2_06 : MonoBehaviour
         {
             //치명타 확률
             int criticalPossibility = GameManager.spaceshipCritical;
-            int randNum = Random.Range(0, 100);
+            int criticalRandNum = Random.Range(0, 100);
 
             // A critical chance of c lands critical on c+1 values out of 100.
-            if (randNum <= criticalPossibility)
+            if (criticalRandNum <= criticalPossibility)
             {
                 // Float Range(1f, 2f) includes both ends. With totalPower 1000 and rand 1.5,
                 // damage is 4500.
@@ -116,9 +116,9 @@ public class SelectBtnEvent2_06 : MonoBehaviour
         //회피확률
         int avoidPossibility = GameManager.spaceshipDodge;
         // Dodge d avoids on d+1 values out of 100.
-        int randNum0 = Random.Range(0, 100);
+        int avoidRandNum = Random.Range(0, 100);
 
-        if (randNum0 <= avoidPossibility)
+        if (avoidRandNum <= avoidPossibility)
         {
             playeralarmScript.AvoidPlayer();
         }
@@ -126,9 +126,9 @@ public class SelectBtnEvent2_06 : MonoBehaviour
         {
             //치명타 확률
             int criticalPossibility = 3;
-            int randNum = Random.Range(0, 100);
+            int criticalRandNum = Random.Range(0, 100);
 
-            if (randNum <= criticalPossibility)
+            if (criticalRandNum <= criticalPossibility)
             {
                 // With enemyPower 3450 and rand 1.5, damage is 15525.
                 float rand = Random.Range(1f, 2f);

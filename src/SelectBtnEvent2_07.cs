@@ -46,27 +46,27 @@ public class SelectBtnEvent2_07 : MonoBehaviour {
 		enemyAlarm.SetActive (true);
 
 		// 적군 회피 확률 : 1
-		int dodge01 = 1;
+		int dodge = 1;
 		// Range(0, 100) gives 0 to 99, and both 0 and 1 pass, so the enemy dodges 2 times in 100.
 		// A dodge skips damage and the clear check.
-		int dodgeProbability01 = Random.Range (0, 100);
+		int dodgeRandom = Random.Range (0, 100);
 		// 적군 회피
-		if (dodgeProbability01 <= dodge01){
+		if (dodgeRandom <= dodge){
 			enemyalarmScript.AvoidEnemy ();
 		}
 		// 크리티컬
 		else{
-			int critical01 = GameManager.spaceshipCritical;
+			int critical = GameManager.spaceshipCritical;
 			// Crit chance is spaceshipCritical + 1 in 100.
-			int crtProbability01 = Random.Range (0, 100);
+			int criticalRandom = Random.Range (0, 100);
 			// 아군 치명타
-			if (crtProbability01 <= critical01){
+			if (criticalRandom <= critical){
 				// One ratio in [1, 2] feeds both the HP loss and the label, so they match. Power
 				// 3000 at 1.5 crits for 13500.
-				float damageRatio01 = Random.Range(1f, 2f); // 1~2 배
+				float damageRatio = Random.Range(1f, 2f); // 1~2 배
 				// 적군 HP 줄이기
-				GameManager.enemyHp = GameManager.enemyHp - (int)(GameManager.totalPower * damageRatio01 * 3);
-				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01 * 3);
+				GameManager.enemyHp = GameManager.enemyHp - (int)(GameManager.totalPower * damageRatio * 3);
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio * 3);
 
 				if (GameManager.enemyHp <= 0 && SecondStageManager_07.clearStageBool02_7 == 0){
 					// 7번 스테이지 클리어
@@ -81,10 +81,10 @@ public class SelectBtnEvent2_07 : MonoBehaviour {
 			}
 			// 아군 일반 공격
 			else{
-				float damageRatio01 = Random.Range(1f, 2f); // 1~2 배
+				float damageRatio = Random.Range(1f, 2f); // 1~2 배
 				// 적군 HP 줄이기
-				GameManager.enemyHp = GameManager.enemyHp - (int)(GameManager.totalPower * damageRatio01);
-				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio01);
+				GameManager.enemyHp = GameManager.enemyHp - (int)(GameManager.totalPower * damageRatio);
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRatio);
 				if (GameManager.enemyHp <= 0 && SecondStageManager_07.clearStageBool02_7 == 0){
 					// 7번 스테이지 클리어
 					SecondStageManager_07.clearStageBool02_7 = 1;
@@ -102,24 +102,24 @@ public class SelectBtnEvent2_07 : MonoBehaviour {
 		enemyAlarm.SetActive (true);
 		
 		// 아군 회피
-		int dodge01 = GameManager.spaceshipDodge;
+		int dodge = GameManager.spaceshipDodge;
 		// Dodge chance is spaceshipDodge + 1 in 100.
-		int dodgeProbability01 = Random.Range (0, 100);
+		int dodgeRandom = Random.Range (0, 100);
 		// 아군 회피
-		if (dodgeProbability01 <= dodge01){
+		if (dodgeRandom <= dodge){
 			playeralarmScript.AvoidPlayer ();
 		}
 		// 크리티컬
 		else{
-			int critical01 = 3;
+			int critical = 3;
 			// Values 0 to 3 pass, so the enemy crits 4 times in 100.
-			int crtProbability01 = Random.Range (0, 100);
+			int criticalRandom = Random.Range (0, 100);
 			// 적군 치명타
-			if (crtProbability01 <= critical01){
+			if (criticalRandom <= critical){
 				// Power 3800 at ratio 1.5 crits for 17100; a plain hit does 5700.
-				float damageRatio01 = Random.Range(1f, 2f); // 1~2 배
+				float damageRatio = Random.Range(1f, 2f); // 1~2 배
 				// 우주선 HP 줄이기
-				GameManager.spaceshipHp = GameManager.spaceshipHp - (int)(GameManager.enemyPower * damageRatio01 * 3);
+				GameManager.spaceshipHp = GameManager.spaceshipHp - (int)(GameManager.enemyPower * damageRatio * 3);
 				PlayerPrefs.SetInt ("spaceshipHp", GameManager.spaceshipHp);
 				// 적군 발사 뷰 : playerAlarmControl_script
 				
@@ -132,14 +132,14 @@ public class SelectBtnEvent2_07 : MonoBehaviour {
 					loseAlarm.SetActive (true);
 				}
 
-				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * damageRatio01 * 3);
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * damageRatio * 3);
 				playeralarmScript.CriticalHitPlayer ();
 			}
 			// 적군 일반 공격
 			else{
-				float damageRatio01 = Random.Range(1f, 2f); // 1~2 배
+				float damageRatio = Random.Range(1f, 2f); // 1~2 배
 				// 우주선 HP 줄이기
-				GameManager.spaceshipHp = GameManager.spaceshipHp - (int)(GameManager.enemyPower * damageRatio01);
+				GameManager.spaceshipHp = GameManager.spaceshipHp - (int)(GameManager.enemyPower * damageRatio);
 				PlayerPrefs.SetInt ("spaceshipHp", GameManager.spaceshipHp);
 				// 적군 발사 뷰 : playerAlarmControl_script
 				
@@ -151,7 +151,7 @@ public class SelectBtnEvent2_07 : MonoBehaviour {
 					loseAlarm.SetActive (true);
 				}
 				
-				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * damageRatio01);
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * damageRatio);
 				playeralarmScript.HitPlayer ();
 			}
 		}

@@ -49,17 +49,17 @@ public class SelectBtnEvent3_04 : MonoBehaviour
 
         // Random.Range with ints excludes 100, so values 0–2 match: a 3 in 100 enemy dodge.
         int enemyDodgeNum = 2;
-        int enemyAgroNum = Random.Range(0, 100);
-        if (enemyAgroNum <= enemyDodgeNum)
+        int dodgeRandomNum = Random.Range(0, 100);
+        if (dodgeRandomNum <= enemyDodgeNum)
         {
             enemyalarmScript.AvoidEnemy();
         }
         else
         {
             int spaceCriticalNum = GameManager.spaceshipCritical;
-            int totalCriticalnum = Random.Range(0, 100);
+            int criticalRandomNum = Random.Range(0, 100);
             // Inclusive compare, so a critical value of 10 gives 11 chances in 100.
-            if (totalCriticalnum <= spaceCriticalNum)
+            if (criticalRandomNum <= spaceCriticalNum)
             {
                 // The float range includes both ends, so crits deal 3x to 6x total power; 1000
                 // power at 1.5 deals 4500.
@@ -103,8 +103,8 @@ public class SelectBtnEvent3_04 : MonoBehaviour
 
         // The ship dodges on spaceshipDodge+1 of 100 rolls; negative values never dodge.
         int spaceDodgeNum = GameManager.spaceshipDodge;
-        int enemyAgroNum = Random.Range(0, 100);
-        if (enemyAgroNum <= spaceDodgeNum)
+        int dodgeRandomNum = Random.Range(0, 100);
+        if (dodgeRandomNum <= spaceDodgeNum)
         {
             playeralarmScript.AvoidPlayer();
         }
@@ -113,8 +113,8 @@ public class SelectBtnEvent3_04 : MonoBehaviour
 
             // Values 0–4 match, so enemy crits land 5 in 100 of the undodged hits.
             int enemyCriticalNum = 4;
-            int totalCriticalnum = Random.Range(0, 100);
-            if (totalCriticalnum <= enemyCriticalNum)
+            int criticalRandomNum = Random.Range(0, 100);
+            if (criticalRandomNum <= enemyCriticalNum)
             {
                 float criticalNum = Random.Range(1f, 2f);
                 GameManager.spaceshipHp -= (int)(GameManager.enemyPower * criticalNum * 3);

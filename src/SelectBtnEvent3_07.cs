@@ -53,19 +53,19 @@ public class SelectBtnEvent3_07 : MonoBehaviour
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
 
-        int explorerDodgePer = 5;
+        int dodgePer = 5;
         // Roll is 0..99 and the check is "<=", so 5 means 6 enemy dodges in 100.
         int evadeRandomNum = Random.Range(0, 100);
-        if (evadeRandomNum <= explorerDodgePer)
+        if (evadeRandomNum <= dodgePer)
         {
             enemyalarmScript.AvoidEnemy();
         }
         else
         {
-            int spaceshipCriticalPer = GameManager.spaceshipCritical;
+            int criticalPer = GameManager.spaceshipCritical;
             int StrikeRandomNum = Random.Range(0, 100);
             // Critical chance is stat+1 percent under this comparison.
-            if (StrikeRandomNum <= spaceshipCriticalPer)
+            if (StrikeRandomNum <= criticalPer)
             {
                 // Multiplier is 1.0 to 2.0 inclusive, times 3 on a critical: power 800 with roll
                 // 2.0 deals 4800.
@@ -106,19 +106,19 @@ public class SelectBtnEvent3_07 : MonoBehaviour
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
 
-        int explorerDodgePer = GameManager.spaceshipDodge;
+        int dodgePer = GameManager.spaceshipDodge;
         int evadeRandomNum = Random.Range(0, 100);
         // The ship dodges when the roll is at or below its dodge stat.
-        if (evadeRandomNum <= explorerDodgePer)
+        if (evadeRandomNum <= dodgePer)
         {
             playeralarmScript.AvoidPlayer();
         }
         else
         {
             // Enemy critical chance is 6 in 100 here because of "<=".
-            int spaceshipCriticalPer = 5;
+            int criticalPer = 5;
             int StrikeRandomNum = Random.Range(0, 100);
-            if (StrikeRandomNum <= spaceshipCriticalPer)
+            if (StrikeRandomNum <= criticalPer)
             {
                 float RandomAttackDmgRange = Random.Range(1.0f, 2.0f);
                 GameManager.spaceshipHp -= (int)(GameManager.enemyPower * RandomAttackDmgRange * 3);

@@ -54,19 +54,19 @@ public class SelectBtnEvent4_01 : MonoBehaviour
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
 
-        int explorerDodgePer = 3;
+        int dodgePer = 3;
         // The int roll is 0..99 and "<=" makes 3 mean 4 enemy dodges in 100.
         int evadeRandomNum = Random.Range(0, 100);
-        if (evadeRandomNum <= explorerDodgePer)
+        if (evadeRandomNum <= dodgePer)
         {
             enemyalarmScript.AvoidEnemy();
         }
         else
         {
-            int spaceshipCriticalPer = GameManager.spaceshipCritical;
+            int criticalPer = GameManager.spaceshipCritical;
             int StrikeRandomNum = Random.Range(0, 100);
             // Critical chance works out to the critical stat plus 1 percent.
-            if (StrikeRandomNum <= spaceshipCriticalPer)
+            if (StrikeRandomNum <= criticalPer)
             {
                 // The 1.0–2.0 multiplier includes both ends; a critical triples it: power 1200
                 // with roll 1.5 deals 5400.
@@ -108,19 +108,19 @@ public class SelectBtnEvent4_01 : MonoBehaviour
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
 
-        int explorerDodgePer = GameManager.spaceshipDodge;
+        int dodgePer = GameManager.spaceshipDodge;
         int evadeRandomNum = Random.Range(0, 100);
         // Ship dodge stat compared with "<=" on a 0..99 roll.
-        if (evadeRandomNum <= explorerDodgePer)
+        if (evadeRandomNum <= dodgePer)
         {
             playeralarmScript.AvoidPlayer();
         }
         else
         {
             // Enemy critical chance is 6 in 100.
-            int spaceshipCriticalPer = 5;
+            int criticalPer = 5;
             int StrikeRandomNum = Random.Range(0, 100);
-            if (StrikeRandomNum <= spaceshipCriticalPer)
+            if (StrikeRandomNum <= criticalPer)
             {
                 float RandomAttackDmgRange = Random.Range(1.0f, 2.0f);
                 GameManager.spaceshipHp -= (int)(GameManager.enemyPower * RandomAttackDmgRange * 3);

@@ -51,19 +51,19 @@ public class SelectBtnEvent4_02 : MonoBehaviour
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
 
-        int explorerDodgePer = 3;
+        int dodgePer = 3;
         // Roll 0..99 with "<=": a value of 3 gives 4 enemy dodges in 100.
         int evadeRandomNum = Random.Range(0, 100);
-        if (evadeRandomNum <= explorerDodgePer)
+        if (evadeRandomNum <= dodgePer)
         {
             enemyalarmScript.AvoidEnemy();
         }
         else
         {
-            int spaceshipCriticalPer = GameManager.spaceshipCritical;
+            int criticalPer = GameManager.spaceshipCritical;
             int StrikeRandomNum = Random.Range(0, 100);
             // Stat+1 percent critical chance under this comparison.
-            if (StrikeRandomNum <= spaceshipCriticalPer)
+            if (StrikeRandomNum <= criticalPer)
             {
                 // A critical deals 3x to 6x of total power: power 1000 with roll 1.2 deals 3600.
                 float RandomAttackDmgRange = Random.Range(1.0f, 2.0f);
@@ -103,19 +103,19 @@ public class SelectBtnEvent4_02 : MonoBehaviour
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
 
-        int explorerDodgePer = GameManager.spaceshipDodge;
+        int dodgePer = GameManager.spaceshipDodge;
         int evadeRandomNum = Random.Range(0, 100);
         // The ship dodges when the 0..99 roll is at or below its dodge stat.
-        if (evadeRandomNum <= explorerDodgePer)
+        if (evadeRandomNum <= dodgePer)
         {
             playeralarmScript.AvoidPlayer();
         }
         else
         {
             // The enemy crits on 6 of 100 rolls.
-            int spaceshipCriticalPer = 5;
+            int criticalPer = 5;
             int StrikeRandomNum = Random.Range(0, 100);
-            if (StrikeRandomNum <= spaceshipCriticalPer)
+            if (StrikeRandomNum <= criticalPer)
             {
                 float RandomAttackDmgRange = Random.Range(1.0f, 2.0f);
                 GameManager.spaceshipHp -= (int)(GameManager.enemyPower * RandomAttackDmgRange * 3);

@@ -51,19 +51,19 @@ public class SelectBtnEvent4_03 : MonoBehaviour
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
 
-        int explorerDodgePer = 3;
+        int dodgePer = 3;
         // 0..99 roll compared with "<=" 3 gives a 4 percent enemy dodge.
         int evadeRandomNum = Random.Range(0, 100);
-        if (evadeRandomNum <= explorerDodgePer)
+        if (evadeRandomNum <= dodgePer)
         {
             enemyalarmScript.AvoidEnemy();
         }
         else
         {
-            int spaceshipCriticalPer = GameManager.spaceshipCritical;
+            int criticalPer = GameManager.spaceshipCritical;
             int StrikeRandomNum = Random.Range(0, 100);
             // Critical chance works out to the stat plus 1 percent.
-            if (StrikeRandomNum <= spaceshipCriticalPer)
+            if (StrikeRandomNum <= criticalPer)
             {
                 // The multiplier is 1.0 to 2.0 inclusive, times 3 on a critical: power 900 with
                 // roll 2.0 deals 5400.
@@ -104,19 +104,19 @@ public class SelectBtnEvent4_03 : MonoBehaviour
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
 
-        int explorerDodgePer = GameManager.spaceshipDodge;
+        int dodgePer = GameManager.spaceshipDodge;
         int evadeRandomNum = Random.Range(0, 100);
         // The ship's dodge stat is checked with "<=" against a roll of 0..99.
-        if (evadeRandomNum <= explorerDodgePer)
+        if (evadeRandomNum <= dodgePer)
         {
             playeralarmScript.AvoidPlayer();
         }
         else
         {
             // Enemy critical chance is 6 in 100.
-            int spaceshipCriticalPer = 5;
+            int criticalPer = 5;
             int StrikeRandomNum = Random.Range(0, 100);
-            if (StrikeRandomNum <= spaceshipCriticalPer)
+            if (StrikeRandomNum <= criticalPer)
             {
                 float RandomAttackDmgRange = Random.Range(1.0f, 2.0f);
                 GameManager.spaceshipHp -= (int)(GameManager.enemyPower * RandomAttackDmgRange * 3);

@@ -63,10 +63,10 @@ public class SelectBtnEvent4_05 : MonoBehaviour
 
         // Random.Range(0, 100) returns 0 to 99, so "<= 3" matches four values. The enemy dodges 4%
         // of the time.
-        int DoubleProb_enemy = 3;
-        int rand = UnityEngine.Random.Range(0, 100);
+        int DodgeProb_enemy = 3;
+        int dodgeRand = UnityEngine.Random.Range(0, 100);
 
-        if (rand <= DoubleProb_enemy)
+        if (dodgeRand <= DodgeProb_enemy)
         {
             enemyalarmScript.AvoidEnemy();
         }
@@ -74,15 +74,15 @@ public class SelectBtnEvent4_05 : MonoBehaviour
         {
             // 크리티컬 여부 판단
             int MyCriticalProb = GameManager.spaceshipCritical;
-            int rand2 = UnityEngine.Random.Range(0, 100);
+            int criticalRand = UnityEngine.Random.Range(0, 100);
             // "<=" makes the crit chance spaceshipCritical + 1 percent. A value of 10 gives 11%.
-            if (rand2 <= MyCriticalProb)
+            if (criticalRand <= MyCriticalProb)
             {
                 // The multiplier is between 1.0 and 2.0 inclusive. The label reuses the same roll
                 // so it shows the damage dealt. For example, power 1000 × 1.5 × 3 = 4500.
-                float randNum3 = UnityEngine.Random.Range(1f, 2f);
-                GameManager.enemyHp -= (int)(GameManager.totalPower * randNum3 * 3f);
-                enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randNum3 * 3f);
+                float damageRand = UnityEngine.Random.Range(1f, 2f);
+                GameManager.enemyHp -= (int)(GameManager.totalPower * damageRand * 3f);
+                enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRand * 3f);
                 // Enemy HP at or below zero sets the stage's clear flag, and FourthStageManager_05
                 // picks that up. It also adds the reward and saves the total as a string.
                 if (GameManager.enemyHp <= 0 && FourthStageManager_05.clearStageBool04_5 == 0)
@@ -95,9 +95,9 @@ public class SelectBtnEvent4_05 : MonoBehaviour
             }
             else
             {
-                float randNum3 = UnityEngine.Random.Range(1f, 2f);
-                GameManager.enemyHp -= (int)(GameManager.totalPower * randNum3);
-                enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * randNum3);
+                float damageRand = UnityEngine.Random.Range(1f, 2f);
+                GameManager.enemyHp -= (int)(GameManager.totalPower * damageRand);
+                enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower * damageRand);
 
                 if (GameManager.enemyHp <= 0 && FourthStageManager_05.clearStageBool04_5 == 0)
                 {
@@ -115,10 +115,10 @@ public class SelectBtnEvent4_05 : MonoBehaviour
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
         // The player's dodge chance is spaceshipDodge + 1 percent, for the same "<=" reason.
-        int DoubleProb_Player = GameManager.spaceshipDodge;
-        int rand = UnityEngine.Random.Range(0, 100);
+        int DodgeProb_Player = GameManager.spaceshipDodge;
+        int dodgeRand = UnityEngine.Random.Range(0, 100);
 
-        if (rand <= DoubleProb_Player)
+        if (dodgeRand <= DodgeProb_Player)
         {
             playeralarmScript.AvoidPlayer();
         }
@@ -126,12 +126,12 @@ public class SelectBtnEvent4_05 : MonoBehaviour
         {
             // 크리티컬 여부 판단
             int EnemyCriticalProb = 5;
-            int rand2 = UnityEngine.Random.Range(0, 100);
-            if (rand2 <= EnemyCriticalProb)
+            int criticalRand = UnityEngine.Random.Range(0, 100);
+            if (criticalRand <= EnemyCriticalProb)
             {
-                float randNum3 = UnityEngine.Random.Range(1f, 2f);
+                float damageRand = UnityEngine.Random.Range(1f, 2f);
                 // Ship HP is saved right away, so damage persists even if the battle is left.
-                GameManager.spaceshipHp -= (int)(GameManager.enemyPower * randNum3 * 3f);
+                GameManager.spaceshipHp -= (int)(GameManager.enemyPower * damageRand * 3f);
                 PlayerPrefs.SetInt("spaceshipHp", GameManager.spaceshipHp);
 
                 // When HP reaches zero, the owned ship count is reset and saved, and the loss
@@ -143,13 +143,13 @@ public class SelectBtnEvent4_05 : MonoBehaviour
                     loseAlarm.SetActive(true);
                 }
 
-                playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * randNum3 * 3f);
+                playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * damageRand * 3f);
                 playeralarmScript.CriticalHitPlayer();
             }
             else
             {
-                float randNum3 = UnityEngine.Random.Range(1f, 2f);
-                GameManager.spaceshipHp -= (int)(GameManager.enemyPower * randNum3);
+                float damageRand = UnityEngine.Random.Range(1f, 2f);
+                GameManager.spaceshipHp -= (int)(GameManager.enemyPower * damageRand);
                 PlayerPrefs.SetInt("spaceshipHp", GameManager.spaceshipHp);
 
                 if (GameManager.spaceshipHp <= 0)
@@ -159,7 +159,7 @@ public class SelectBtnEvent4_05 : MonoBehaviour
                     loseAlarm.SetActive(true);
                 }
 
-                playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * randNum3);
+                playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower * damageRand);
                 playeralarmScript.HitPlayer();
             }
         }

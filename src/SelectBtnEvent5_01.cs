@@ -117,10 +117,10 @@ public class SelectBtnEvent5_01 : MonoBehaviour
 		enemyAlarm.SetActive(true);
 
 		//회피율
-		int	totalHit = GameManager.spaceshipDodge;
-		int randomHitNum = UnityEngine.Random.Range(0,100);
+		int	spaceshipAvoidNum = GameManager.spaceshipDodge;
+		int randomSpaceshipAvoidNum = UnityEngine.Random.Range(0,100);
 		// Range gives 0..99 with <=, so dodge d succeeds on d+1 of 100 rolls.
-		if(randomHitNum <= totalHit){
+		if(randomSpaceshipAvoidNum <= spaceshipAvoidNum){
 			//회피 성공
 			playeralarmScript.AvoidPlayer();
 		}else{

@@ -115,10 +115,10 @@ public class SelectBtnEvent5_04 : MonoBehaviour
 		enemyAlarm.SetActive(true);
 
 		//회피율
-		int	totalHit = GameManager.spaceshipDodge;
-		int randomHitNum = UnityEngine.Random.Range(0,100);
+		int	spaceshipAvoidNum = GameManager.spaceshipDodge;
+		int randomSpaceshipAvoidNum = UnityEngine.Random.Range(0,100);
 		// Dodge succeeds on spaceshipDodge+1 of 100 rolls.
-		if(randomHitNum <= totalHit){
+		if(randomSpaceshipAvoidNum <= spaceshipAvoidNum){
 			//회피 성공
 			playeralarmScript.AvoidPlayer();
 		}else{

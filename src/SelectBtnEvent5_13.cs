@@ -74,12 +74,12 @@ public class SelectBtnEvent5_13 : MonoBehaviour
 			{
 				// Float Random.Range includes both ends, so the multiplier is 1.0 to 2.0; a crit
 				// is that times 3, e.g. power 5000 x 1.5 x 3 = 22500.
-				float damage_temp = Random.Range(1f,2f);
+				float damageRatio = Random.Range(1f,2f);
 
 				// The label repeats the expression with the same multiplier, so it shows exactly
 				// what was subtracted.
-				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp*3);
-				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp*3);
+				GameManager.enemyHp -= (int)(GameManager.totalPower*damageRatio*3);
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damageRatio*3);
 				
 				// Health is not clamped; the clear flag keeps further hits at or below zero from
 				// paying the reward again.
@@ -96,10 +96,10 @@ public class SelectBtnEvent5_13 : MonoBehaviour
 			}
 			else
 			{
-				float damage_temp = Random.Range(1f,2f);
+				float damageRatio = Random.Range(1f,2f);
 				
-				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp);
-				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp);
+				GameManager.enemyHp -= (int)(GameManager.totalPower*damageRatio);
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damageRatio);
 				
 				if(GameManager.enemyHp<=0 && FifthStageManager_13.clearStageBool05_13 == 0)
 				{
@@ -137,9 +137,9 @@ public class SelectBtnEvent5_13 : MonoBehaviour
 			
 			if(enemyCt<=totalEnemyCt)
 			{
-				float damage_temp = Random.Range(1f,2f);
+				float damageRatio = Random.Range(1f,2f);
 				
-				GameManager.spaceshipHp -= (int)(GameManager.enemyPower*damage_temp*3);
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower*damageRatio*3);
 				// Health is saved at once so damage carries over between stages and sessions.
 				PlayerPrefs.SetInt("spaceshipHp",GameManager.spaceshipHp);
 				
@@ -153,15 +153,15 @@ public class SelectBtnEvent5_13 : MonoBehaviour
 					loseAlarm.SetActive(true);
 				}
 				
-				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower*damage_temp*3);
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower*damageRatio*3);
 				playeralarmScript.CriticalHitPlayer();
 			}
 			//적유닛의 CT 발동이 안되면
 			else
 			{
-				float damage_temp = Random.Range(1f,2f);
+				float damageRatio = Random.Range(1f,2f);
 				
-				GameManager.spaceshipHp -= (int)(GameManager.enemyPower*damage_temp);
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower*damageRatio);
 				PlayerPrefs.SetInt("spaceshipHp",GameManager.spaceshipHp);
 				
 				if(GameManager.spaceshipHp<=0)
@@ -171,7 +171,7 @@ public class SelectBtnEvent5_13 : MonoBehaviour
 					loseAlarm.SetActive(true);
 				}
 				
-				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower*damage_temp);
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower*damageRatio);
 				playeralarmScript.HitPlayer();
 			}
 		}

@@ -66,10 +66,10 @@ public class SelectBtnEvent5_16 : MonoBehaviour
 			if(myCt<=totalMyCt)
 			{
 				// Multiplier 1.0 to 2.0 inclusive; a crit triples it.
-				float damage_temp = Random.Range(1f,2f);
+				float damageRatio = Random.Range(1f,2f);
 				
-				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp*3);
-				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp*3);
+				GameManager.enemyHp -= (int)(GameManager.totalPower*damageRatio*3);
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damageRatio*3);
 				
 				// Health is not clamped; the clear flag keeps the 24000 from repeating.
 				if(GameManager.enemyHp<=0 && FifthStageManager_16.clearStageBool05_16 == 0)
@@ -85,10 +85,10 @@ public class SelectBtnEvent5_16 : MonoBehaviour
 			}
 			else
 			{
-				float damage_temp = Random.Range(1f,2f);
+				float damageRatio = Random.Range(1f,2f);
 				
-				GameManager.enemyHp -= (int)(GameManager.totalPower*damage_temp);
-				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damage_temp);
+				GameManager.enemyHp -= (int)(GameManager.totalPower*damageRatio);
+				enemyalarmScript.enemyDamageLabelNum = (int)(GameManager.totalPower*damageRatio);
 				
 				if(GameManager.enemyHp<=0 && FifthStageManager_16.clearStageBool05_16 == 0)
 				{
@@ -126,9 +126,9 @@ public class SelectBtnEvent5_16 : MonoBehaviour
 			
 			if(enemyCt<=totalEnemyCt)
 			{
-				float damage_temp = Random.Range(1f,2f);
+				float damageRatio = Random.Range(1f,2f);
 				
-				GameManager.spaceshipHp -= (int)(GameManager.enemyPower*damage_temp*3);
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower*damageRatio*3);
 				// Saved immediately so damage carries over.
 				PlayerPrefs.SetInt("spaceshipHp",GameManager.spaceshipHp);
 				
@@ -141,15 +141,15 @@ public class SelectBtnEvent5_16 : MonoBehaviour
 					loseAlarm.SetActive(true);
 				}
 				
-				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower*damage_temp*3);
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower*damageRatio*3);
 				playeralarmScript.CriticalHitPlayer();
 			}
 			//적유닛의 CT 발동이 안되면
 			else
 			{
-				float damage_temp = Random.Range(1f,2f);
+				float damageRatio = Random.Range(1f,2f);
 				
-				GameManager.spaceshipHp -= (int)(GameManager.enemyPower*damage_temp);
+				GameManager.spaceshipHp -= (int)(GameManager.enemyPower*damageRatio);
 				PlayerPrefs.SetInt("spaceshipHp",GameManager.spaceshipHp);
 				
 				if(GameManager.spaceshipHp<=0)
@@ -159,7 +159,7 @@ public class SelectBtnEvent5_16 : MonoBehaviour
 					loseAlarm.SetActive(true);
 				}
 				
-				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower*damage_temp);
+				playeralarmScript.playerDamageLabelNum = (int)(GameManager.enemyPower*damageRatio);
 				playeralarmScript.HitPlayer();
 			}
 		}

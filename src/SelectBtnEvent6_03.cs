@@ -64,11 +64,11 @@ public class SelectBtnEvent6_03 : MonoBehaviour
         enemyAlarm.SetActive(true);
 
         //회피
-        int HealChance = 5;
+        int DodgeChance = 5;
         // The int overload excludes 100, so rolls run 0 to 99 and the <= test passes on 6 of 100
         // values for a chance of 5.
-        int HealValue = Random.Range(0, 100);
-        if (HealValue <= HealChance)
+        int DodgeValue = Random.Range(0, 100);
+        if (DodgeValue <= DodgeChance)
         {
             // A dodge leaves enemyHp unchanged and sets no damage label.
             enemyalarmScript.AvoidEnemy();
@@ -76,10 +76,10 @@ public class SelectBtnEvent6_03 : MonoBehaviour
         else
         {
             //크리티컬
-            int isCritical = GameManager.spaceshipCritical;
+            int criticalChance = GameManager.spaceshipCritical;
             // Same inclusive test: a spaceshipCritical of 10 passes on 11 of 100 rolls.
             int criticalNum = Random.Range(0, 100);
-            if (criticalNum <= isCritical)
+            if (criticalNum <= criticalChance)
             {
                 // The float overload includes both ends, so damage is 1x to 2x totalPower and
                 // tripled on a critical: 10000 * 1.5 * 3 = 45000.
@@ -134,21 +134,21 @@ public class SelectBtnEvent6_03 : MonoBehaviour
         ㄴ 맞았을 경우 크리티컬(적 공격력 *3) 또는 일반 (적 공격력)
         */
         //회피
-        int HealChance = GameManager.spaceshipDodge;
+        int DodgeChance = GameManager.spaceshipDodge;
         // The dodge test uses the ship's stat. A value of 99 or more always dodges, and a negative
         // value never does.
-        int HealValue = Random.Range(0, 100);
-        if (HealValue <= HealChance)
+        int DodgeValue = Random.Range(0, 100);
+        if (DodgeValue <= DodgeChance)
         {
             playeralarmScript.AvoidPlayer();
         }
         else
         {
             //크리티컬
-            int isCritical = 7;
+            int criticalChance = 7;
             // The enemy crits on 8 of 100 rolls, 0 through 7.
             int criticalNum = Random.Range(0, 100);
-            if (criticalNum <= isCritical)
+            if (criticalNum <= criticalChance)
             {
                 float randomNum = Random.Range(1f, 2f);
                 // 12200 * 1.2 = 14640 on a normal hit, and 43920 on a critical.

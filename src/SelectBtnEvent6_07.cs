@@ -65,11 +65,11 @@ public class SelectBtnEvent6_07 : MonoBehaviour
 
         //회피
         //26번 회피한도9%
-        int HealChance = 9;
+        int DodgeChance = 9;
         // The int overload excludes 100, so rolls run 0 to 99 and the <= test passes on 10 of 100
         // values for a chance of 9.
-        int HealValue = Random.Range(0, 100);
-        if (HealValue <= HealChance)
+        int DodgeValue = Random.Range(0, 100);
+        if (DodgeValue <= DodgeChance)
         {
             // A dodge leaves enemyHp unchanged and sets no damage label.
             enemyalarmScript.AvoidEnemy();
@@ -77,10 +77,10 @@ public class SelectBtnEvent6_07 : MonoBehaviour
         else
         {
             //크리티컬
-            int isCritical = GameManager.spaceshipCritical;
+            int criticalChance = GameManager.spaceshipCritical;
             // Same inclusive test: a spaceshipCritical of 10 passes on 11 of 100 rolls.
             int criticalNum = Random.Range(0, 100);
-            if (criticalNum <= isCritical)
+            if (criticalNum <= criticalChance)
             {
                 // The float overload includes both ends, so damage is 1x to 2x totalPower and
                 // tripled on a critical: 10000 * 1.5 * 3 = 45000.
@@ -135,11 +135,11 @@ public class SelectBtnEvent6_07 : MonoBehaviour
         ㄴ 맞았을 경우 크리티컬(적 공격력 *3) 또는 일반 (적 공격력)
         */
         //회피
-        int HealChance = GameManager.spaceshipDodge;
+        int DodgeChance = GameManager.spaceshipDodge;
         // The dodge test uses the ship's stat. A value of 99 or more always dodges, and a negative
         // value never does.
-        int HealValue = Random.Range(0, 100);
-        if (HealValue <= HealChance)
+        int DodgeValue = Random.Range(0, 100);
+        if (DodgeValue <= DodgeChance)
         {
             playeralarmScript.AvoidPlayer();
         }
@@ -147,10 +147,10 @@ public class SelectBtnEvent6_07 : MonoBehaviour
         {
             //크리티컬
             //26번 크리티컬 8%
-            int isCritical = 8;
+            int criticalChance = 8;
             // The enemy crits on 9 of 100 rolls, 0 through 8.
             int criticalNum = Random.Range(0, 100);
-            if (criticalNum <= isCritical)
+            if (criticalNum <= criticalChance)
             {
                 float randomNum = Random.Range(1f, 2f);
                 // 13500 * 1.2 = 16200 on a normal hit, and 48600 on a critical.

@@ -41,22 +41,22 @@ public class SelectBtnEvent7_08 : MonoBehaviour
 		playerAlarm.SetActive(true);
 		enemyAlarm.SetActive(true);
 
-		int enemyAttackNum = 6;// 적의 마킹쓰등 피하기확률
-		int enemyAttackRandom = Random.Range(0, 100);//피하기 확률
+		int enemyAvoidNum = 6;// 적의 마킹쓰등 피하기확률
+		int enemyAvoidRandom = Random.Range(0, 100);//피하기 확률
 		
 		// Random.Range(0, 100) gives 0..99 and the test is <=, so 6 means 7 of 100 rolls are
 		// dodged.
-		if(enemyAttackRandom<=enemyAttackNum)//적의 100프로 피하기 범위 확률 이내이면
+		if(enemyAvoidRandom<=enemyAvoidNum)//적의 100프로 피하기 범위 확률 이내이면
 		{
 			enemyalarmScript.AvoidEnemy();
 		}
 		else
 		{
 			int criticalprob = GameManager.spaceshipCritical;
-			int critivalrandom = Random.Range(0, 100);
+			int criticalrandom = Random.Range(0, 100);
 			// Also <=, so a critical value of 0 still crits on a roll of 0, and 99 or more always
 			// crits.
-			if(critivalrandom<=criticalprob)
+			if(criticalrandom<=criticalprob)
 			{
 				// The float roll is drawn once and reused, so the label shows the same number
 				// subtracted from HP.

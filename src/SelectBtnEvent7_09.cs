@@ -42,20 +42,20 @@ public class SelectBtnEvent7_09 : MonoBehaviour
 		playerAlarm.SetActive(true);
 		enemyAlarm.SetActive(true);
 
-		int enemyAttackNum = 6;// 적의 마킹쓰등 피하기확률
-		int enemyAttackRandom = Random.Range(0, 100);//피하기 확률
+		int enemyAvoidNum = 6;// 적의 마킹쓰등 피하기확률
+		int enemyAvoidRandom = Random.Range(0, 100);//피하기 확률
 		
 		// Rolls 0..6 of 0..99 are dodged, seven percent.
-		if(enemyAttackRandom<=enemyAttackNum)//적의 100프로 피하기 범위 확률 이내이면
+		if(enemyAvoidRandom<=enemyAvoidNum)//적의 100프로 피하기 범위 확률 이내이면
 		{
 			enemyalarmScript.AvoidEnemy();
 		}
 		else
 		{
 			int criticalprob = GameManager.spaceshipCritical;
-			int critivalrandom = Random.Range(0, 100);
+			int criticalrandom = Random.Range(0, 100);
 			// A roll equal to the critical value still counts as a critical.
-			if(critivalrandom<=criticalprob)
+			if(criticalrandom<=criticalprob)
 			{
 				float damagerandom = Random.Range(1f, 2f);
 				// Critical damage is totalPower times a 1..2 roll times 3, e.g. 1000 * 1.2 * 3 =

@@ -41,20 +41,20 @@ public class SelectBtnEvent7_10 : MonoBehaviour
 		playerAlarm.SetActive(true);
 		enemyAlarm.SetActive(true);
 
-		int enemyAttackNum = 6;// 적의 마킹쓰등 피하기확률
-		int enemyAttackRandom = Random.Range(0, 100);//피하기 확률
+		int enemyAvoidNum = 6;// 적의 마킹쓰등 피하기확률
+		int enemyAvoidRandom = Random.Range(0, 100);//피하기 확률
 		
 		// Seven of 100 rolls, 0 through 6, make the planet dodge.
-		if(enemyAttackRandom<=enemyAttackNum)//적의 100프로 피하기 범위 확률 이내이면
+		if(enemyAvoidRandom<=enemyAvoidNum)//적의 100프로 피하기 범위 확률 이내이면
 		{
 			enemyalarmScript.AvoidEnemy();
 		}
 		else
 		{
 			int criticalprob = GameManager.spaceshipCritical;
-			int critivalrandom = Random.Range(0, 100);
+			int criticalrandom = Random.Range(0, 100);
 			// <= makes the real critical chance one point above spaceshipCritical.
-			if(critivalrandom<=criticalprob)
+			if(criticalrandom<=criticalprob)
 			{
 				float damagerandom = Random.Range(1f, 2f);
 				GameManager.enemyHp -= (int)(GameManager.totalPower * damagerandom * 3); //적의 체력수치 파괴력 * 치명타 증폭계수 3

@@ -41,19 +41,19 @@ public class SelectBtnEvent7_11 : MonoBehaviour
 		playerAlarm.SetActive(true);
 		enemyAlarm.SetActive(true);
 
-		int enemyAttackNum = 10;// 적의 마킹쓰등 피하기확률
-		int enemyAttackRandom = Random.Range(0, 100);//피하기 확률
+		int enemyAvoidNum = 10;// 적의 마킹쓰등 피하기확률
+		int enemyAvoidRandom = Random.Range(0, 100);//피하기 확률
 		
 		// Dodge value 10 with <= means rolls 0..10, eleven percent.
-		if(enemyAttackRandom<=enemyAttackNum)//적의 100프로 피하기 범위 확률 이내이면
+		if(enemyAvoidRandom<=enemyAvoidNum)//적의 100프로 피하기 범위 확률 이내이면
 		{
 			enemyalarmScript.AvoidEnemy();
 		}
 		else
 		{
 			int criticalprob = GameManager.spaceshipCritical;
-			int critivalrandom = Random.Range(0, 100);
-			if(critivalrandom<=criticalprob)
+			int criticalrandom = Random.Range(0, 100);
+			if(criticalrandom<=criticalprob)
 			{
 				float damagerandom = Random.Range(1f, 2f);
 				GameManager.enemyHp -= (int)(GameManager.totalPower * damagerandom * 3); //적의 체력수치 파괴력 * 치명타 증폭계수 3

@@ -45,27 +45,27 @@ public class SelectBtnEvent_01 : MonoBehaviour
     {
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
-        int a = 1;
-        int randObject = Random.Range(0,100);
+        int dodgeChance = 1;
+        int dodgeRoll = Random.Range(0,100);
 
         // Range(0,100) returns 0 to 99, so `<= 1` gives the enemy a 2% dodge chance, not 1%.
-        if(randObject <= a)
+        if(dodgeRoll <= dodgeChance)
         {
             enemyalarmScript.AvoidEnemy();
         }
         else
         {
-            int b = GameManager.spaceshipCritical;
-            int randObject2 = Random.Range(0,100);
+            int criticalChance = GameManager.spaceshipCritical;
+            int criticalRoll = Random.Range(0,100);
             // `<=` means a critical stat of 20 gives a 21% crit chance.
-            if(randObject2 <= b)
+            if(criticalRoll <= criticalChance)
             {
-                // The float Range includes both ends, so d runs from 1 to 2. A critical hit deals
-                // 3 to 6 times totalPower. With power 100 and d = 1.5, that is 450.
-                float d = Random.Range(1f,2);
-                GameManager.enemyHp -= (int)((GameManager.totalPower) * (d)*3);
-                // The roll is computed again from the same d; it matches the damage already dealt.
-                enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * (d)*3);
+                // The float Range includes both ends, so damageRatio runs from 1 to 2. A critical
+                // hit deals 3 to 6 times totalPower. With power 100 and damageRatio = 1.5, that is 450.
+                float damageRatio = Random.Range(1f,2);
+                GameManager.enemyHp -= (int)((GameManager.totalPower) * (damageRatio)*3);
+                // The roll is computed again from the same damageRatio; it matches the damage already dealt.
+                enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * (damageRatio)*3);
                 if(GameManager.enemyHp <= 0 && FirstStageManager_01.clearStageBool01_1 == 0)
                 {
                     // Whichever stage is loaded, this button always marks stage 1-1 cleared.
@@ -78,10 +78,10 @@ public class SelectBtnEvent_01 : MonoBehaviour
             }
             else
             {
-                float e = Random.Range(1f,2);
+                float damageRatio = Random.Range(1f,2);
                 // A normal hit deals 1 to 2 times totalPower, truncated.
-                GameManager.enemyHp -= (int)((GameManager.totalPower) * (e));
-                enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * (e));
+                GameManager.enemyHp -= (int)((GameManager.totalPower) * (damageRatio));
+                enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * (damageRatio));
                 if(GameManager.enemyHp <= 0 && FirstStageManager_01.clearStageBool01_1 == 0)
                 {
                     FirstStageManager_01.clearStageBool01_1 = 1;
@@ -97,23 +97,23 @@ public class SelectBtnEvent_01 : MonoBehaviour
     {
         playerAlarm.SetActive(true);
         enemyAlarm.SetActive(true);
-        int a = GameManager.spaceshipDodge;
-        int randObject = Random.Range(0,100);
+        int dodgeChance = GameManager.spaceshipDodge;
+        int dodgeRoll = Random.Range(0,100);
 
         // A dodge stat of 10 gives an 11% dodge chance, because of `<=` over 0 to 99.
-        if(randObject <= a)
+        if(dodgeRoll <= dodgeChance)
         {
             playeralarmScript.AvoidPlayer();
         }
         else
         {
-            int b = 1;
-            int randObject2 = Random.Range(0,100);
+            int criticalChance = 1;
+            int criticalRoll = Random.Range(0,100);
             // The enemy crits with a 2% chance. Its damage is 240 to 480 with power 80.
-            if(randObject2 <= b)
+            if(criticalRoll <= criticalChance)
             {
-                float d = Random.Range(1f,2);
-                GameManager.spaceshipHp -= (int)((GameManager.enemyPower) * (d) *3);
+                float damageRatio = Random.Range(1f,2);
+                GameManager.spaceshipHp -= (int)((GameManager.enemyPower) * (damageRatio) *3);
                 // Hp is saved after each hit, so damage carries over across sessions.
                 PlayerPrefs.SetInt("spaceshipHp", GameManager.spaceshipHp);
 
@@ -126,14 +126,14 @@ public class SelectBtnEvent_01 : MonoBehaviour
                     //내 우주선 파괴되면 출력될 메시지
                     loseAlarm.SetActive(true);
                 }
-                playeralarmScript.playerDamageLabelNum = (int)((GameManager.enemyPower) * (d) *3);
+                playeralarmScript.playerDamageLabelNum = (int)((GameManager.enemyPower) * (damageRatio) *3);
                 playeralarmScript.CriticalHitPlayer();
             }
             else
             {
-                float e = Random.Range(1f,2);
+                float damageRatio = Random.Range(1f,2);
                 // A normal enemy hit deals 80 to 160.
-                GameManager.spaceshipHp -= (int)((GameManager.enemyPower) * (e));
+                GameManager.spaceshipHp -= (int)((GameManager.enemyPower) * (damageRatio));
                 PlayerPrefs.SetInt("spaceshipHp", GameManager.spaceshipHp);
 
                 if(GameManager.spaceshipHp <= 0)
@@ -144,7 +144,7 @@ public class SelectBtnEvent_01 : MonoBehaviour
                     //내 우주선 파괴되면 출력될 메시지
                     loseAlarm.SetActive(true);
                 }
-                playeralarmScript.playerDamageLabelNum = (int)((GameManager.enemyPower) * (e));
+                playeralarmScript.playerDamageLabelNum = (int)((GameManager.enemyPower) * (damageRatio));
                 playeralarmScript.HitPlayer();
             }
         }

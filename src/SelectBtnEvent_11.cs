@@ -64,15 +64,15 @@ public class SelectBtnEvent_11 : MonoBehaviour
         {
             // spaceshipCritical is used as a percent. Because of <=, a value of N hits on N+1 of
             // 100 rolls.
-            int randomSpaceshipCricitalPer = GameManager.spaceshipCritical;
-            int randomSpaceshipCricital = Random.Range(0, 100);
-            if (randomSpaceshipCricital <= randomSpaceshipCricitalPer)
+            int randomSpaceshipCriticalPer = GameManager.spaceshipCritical;
+            int randomSpaceshipCritical = Random.Range(0, 100);
+            if (randomSpaceshipCritical <= randomSpaceshipCriticalPer)
             {
                 // The multiplier is 1.0 to 2.0, tripled on a critical. So totalPower 175 deals 525
                 // to 1050.
-                float CriSpaceshipDmgRocation = Random.Range(1.0f, 2.0f);
-                GameManager.enemyHp -= (int)((GameManager.totalPower) * CriSpaceshipDmgRocation * 3);
-                enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * CriSpaceshipDmgRocation * 3);
+                float CriSpaceshipDmgRatio = Random.Range(1.0f, 2.0f);
+                GameManager.enemyHp -= (int)((GameManager.totalPower) * CriSpaceshipDmgRatio * 3);
+                enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * CriSpaceshipDmgRatio * 3);
                 // The reward is granted on each hit that leaves enemyHp at or below zero. The
                 // stage manager reads the cleared flag.
                 if (GameManager.enemyHp <= 0 && FirstStageManager_11.clearStageBool01_11 == 0)
@@ -85,10 +85,10 @@ public class SelectBtnEvent_11 : MonoBehaviour
             }
             else
             {
-                float SpaceshipDmgRocation = Random.Range(1.0f, 2.0f);
+                float SpaceshipDmgRatio = Random.Range(1.0f, 2.0f);
                 // A normal hit deals totalPower times 1.0 to 2.0.
-                GameManager.enemyHp -= (int)((GameManager.totalPower) * SpaceshipDmgRocation);
-                enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * SpaceshipDmgRocation);
+                GameManager.enemyHp -= (int)((GameManager.totalPower) * SpaceshipDmgRatio);
+                enemyalarmScript.enemyDamageLabelNum = (int)((GameManager.totalPower) * SpaceshipDmgRatio);
                 if (GameManager.enemyHp <= 0 && FirstStageManager_11.clearStageBool01_11 == 0)
                 {
                     FirstStageManager_11.clearStageBool01_11 = 1;

@@ -99,13 +99,13 @@ public class WhoowanBtnEvent : MonoBehaviour {
 
 		int enemyDodgeProbability = 8;
 		// Random.Range(int,int) gives 0..99, and the test is <=, so 9 of 100 rolls dodge (8 + 1).
-		int randomEnemyDodge = (int)(Random.Range(0,100));
+		int randomEnemyDodge = Random.Range(0,100);
 		if (randomEnemyDodge <= enemyDodgeProbability){
 			enemyalarmScript.AvoidEnemy ();
 		}else{
 			//플레이어 일반공격 치명타 판단
 			int criticalProbability = GameManager.spaceshipCritical;
-			int randomCriticalnum = (int)(Random.Range(0,100));
+			int randomCriticalnum = Random.Range(0,100);
 			// The same <= test gives spaceshipCritical + 1 chances in 100.
 			if (randomCriticalnum <= criticalProbability){
 				float randomValue = Random.Range(1.0f,2.0f);
@@ -167,14 +167,14 @@ public class WhoowanBtnEvent : MonoBehaviour {
 		
 		//플레이어 회피율 판단
 		int playerDodgeProbability = GameManager.spaceshipDodge;
-		int randomPlayerDodge = (int)(Random.Range(0,100));
+		int randomPlayerDodge = Random.Range(0,100);
 		// spaceshipDodge + 1 chances in 100 to dodge, because of the <=.
 		if (randomPlayerDodge <= playerDodgeProbability){
 			playeralarmScript.AvoidPlayer ();
 		}else{
 			//우왕 일반공격 치명타 판단
 			int criticalProbability = 6;
-			int randomCriticalnum = (int)(Random.Range(0,100));
+			int randomCriticalnum = Random.Range(0,100);
 			if (randomCriticalnum <= criticalProbability){
 				float randomValue = Random.Range(1.0f,2.0f);
 				// The boss's critical is 3 to 6 times enemyPower, so 27600 to 55200 at a power of
