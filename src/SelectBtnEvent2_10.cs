@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Stage 10 attack button. One click plays one round: the player fires first, then the enemy fires
+/// Stage 2-10 attack button. One click plays one round: the player fires first, then the enemy fires
 /// back.
 /// </summary>
 public class SelectBtnEvent2_10 : MonoBehaviour {

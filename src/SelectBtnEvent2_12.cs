@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Stage 12 attack button. One click plays one round: the player fires first, then the enemy fires
+/// Stage 2-12 attack button. One click plays one round: the player fires first, then the enemy fires
 /// back.
 /// </summary>
 public class SelectBtnEvent2_12 : MonoBehaviour {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Battle button for stage two: each press runs one exchange, with the player attacking first and
+/// Battle button for stage 3-2: each press runs one exchange, with the player attacking first and
 /// the enemy striking back.
 /// </summary>
 public class SelectBtnEvent3_02 : MonoBehaviour

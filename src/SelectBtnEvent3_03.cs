@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Battle button for stage three: each press runs one exchange, with the player attacking first and
+/// Battle button for stage 3-3: each press runs one exchange, with the player attacking first and
 /// the enemy striking back.
 /// </summary>
 public class SelectBtnEvent3_03 : MonoBehaviour

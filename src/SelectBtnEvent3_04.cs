@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Battle button for stage four: each press runs one exchange, with the player attacking first and
+/// Battle button for stage 3-4: each press runs one exchange, with the player attacking first and
 /// the enemy striking back.
 /// </summary>
 public class SelectBtnEvent3_04 : MonoBehaviour

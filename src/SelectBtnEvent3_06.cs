@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Battle button for stage six: each press runs one exchange, with the player attacking first and
+/// Battle button for stage 3-6: each press runs one exchange, with the player attacking first and
 /// the enemy striking back.
 /// </summary>
 public class SelectBtnEvent3_06 : MonoBehaviour

@@ -1,10 +1,10 @@
 using UnityEngine;
 
+/// <summary>
+/// Same fight as stage 7-8, with planet power 15060 and a 50000 reward.
+/// </summary>
 public class SelectBtnEvent7_09 : MonoBehaviour
 {
-	/// <summary>
-	/// Same fight as stage 7-8, with planet power 15060 and a 50000 reward.
-	/// </summary>
 	public GameObject WarAniObj;
 	
 	public GameObject playerAlarm;
